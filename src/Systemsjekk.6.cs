@@ -623,7 +623,7 @@ namespace Sjekk_programvare
 
 		private void filoverføringToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ftp ftps = new ftp();
+			FtpTransferForm ftps = new FtpTransferForm();
 			ftps.Show();
 		}
 
