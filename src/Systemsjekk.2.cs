@@ -223,6 +223,16 @@ namespace Sjekk_programvare
                     variabler.testteller++;
                     SplashScreen.UpdateStatusText("Test " + variabler.testteller.ToString() + " av " + variabler.antall_tester + " : Sjekker Calvidor Faktura...");
                     sjekk_calvidor_faktura();
+                    // A Faktura file that was not found leaves its date label without a date,
+                    // and the comparison then throws FormatException; the other checks go on.
+                    try
+                    {
+                        sjekk_sannsynlig_datafil_faktura();
+                    }
+                    catch (FormatException)
+                    {
+                    }
+                    sjekk_kundenr();
 
                     variabler.testteller++;
                     SplashScreen.UpdateStatusText("Test " + variabler.testteller.ToString() + " av " + variabler.antall_tester + " : Sjekker sqlbrowser...");
@@ -250,11 +260,11 @@ namespace Sjekk_programvare
                     nettverksmaskiner.SelectedText = "";
 
 
-                    // This step only advances the counter and status text. The red marking is done
-                    // separately in sjekk_mulige_feilkilder, which reads the label texts filled in
+                    // The red marking in sjekk_mulige_feilkilder reads the label texts filled in
                     // above.
                     variabler.testteller++;
                     SplashScreen.UpdateStatusText("Test " + variabler.testteller.ToString() + " av " + variabler.antall_tester + " : Sjekker for mulige feilkilder...");
+                    sjekk_mulige_feilkilder();
 
                     Cursor.Current = Cursors.Default;
                 }
