@@ -51,6 +51,6 @@ fi
 start_server 21 /tmp/sjekk-ftp.log /usr/bin/python3 stubs/ftp/ftpserver.py
 start_server 80 /tmp/sjekk-web.log /usr/bin/python3 stubs/web/ipserver.py
 
-export PATH="$rot/stubs/windows/bin:$PATH"
+export PATH="$rot/stubs/windows/programmer:$PATH"
 export MONO_IOMAP=all
 exec mono "$exe" "$mode"
