@@ -469,6 +469,7 @@ namespace Sjekk_programvare
         private ToolStripMenuItem backupDataabaseToolStripMenuItem;
         private ToolStripMenuItem restoreDatabaseToolStripMenuItem1;
         private ToolStripMenuItem kapitelOgSjekklistemalerErBorteToolStripMenuItem;
+        private ToolStripMenuItem lagSystemloggToolStripMenuItem;
 
         #endregion
 
