@@ -34,9 +34,13 @@ start_server() {
         return
     fi
     setsid "$@" > "$logg" 2>&1 < /dev/null &
+    local pid=$!
     for i in $(seq 60); do
         if grep -q ready "$logg"; then
             return
+        fi
+        if ! kill -0 "$pid" 2>/dev/null; then
+            break
         fi
         sleep 0.5
     done
