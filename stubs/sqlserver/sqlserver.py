@@ -1643,7 +1643,7 @@ def do_backup(sess, t):
         data = f.read()
     head = bytearray(4096)
     head[0:4] = b'TAPE'
-    meta = ('%s\n%s\n%d\n' % (row[1], row[3], len(data))).encode('utf-8')
+    meta = ('%s\n%s\n%d\n%s\n' % (row[1], row[3], len(data), row[2])).encode('utf-8')
     head[16:16 + len(meta)] = meta
     struct.pack_into('<H', head, 3756, DBVERSION)
     try:
@@ -1671,10 +1671,10 @@ def do_restore(sess, t):
     if len(raw) < 4096 or raw[:4] != b'TAPE':
         raise SqlErr(3241, "The media family on device '%s' is incorrectly formed. SQL Server cannot process this media "
                            "family." % disk, 16, 1, bad)
-    bname, blogical = raw[16:4000].split(b'\0')[0].decode('utf-8').split('\n')[:2]
+    bname, blogical, _, bpath = (raw[16:3700].split(b'\0')[0].decode('utf-8').split('\n') + ['', '', ''])[:4]
     data = raw[4096:]
     row = dbrow(name)
-    path = row[2] if row else os.path.join(DATA, name + '.mdf')
+    path = row[2] if row else bpath if bname.lower() == name.lower() and bpath else os.path.join(DATA, name + '.mdf')
     for mv in opts.get('MOVE', []):
         if len(mv) == 3 and str(mv[0]).lower() == blogical.lower():
             path = ospath(mv[2])
