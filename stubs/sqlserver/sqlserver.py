@@ -1404,7 +1404,6 @@ def do_alter_table(sess, t):
 
 
 def do_ddl(sess, t):
-    t = [x for x in t]
     if W(t[0]) == 'DROP' and W(t[1]) == 'INDEX':
         t = t[:next((k for k, x in enumerate(t) if W(x) == 'ON'), len(t))]
     items = strip_storage(group(t))
@@ -2045,7 +2044,7 @@ class Handler(socketserver.BaseRequestHandler):
                                 sess.fail(SqlErr(4060, 'Cannot open database "%s" requested by the login. The login '
                                                        'failed.' % sess.login_db, 11))
                         if gone:
-                            pass
+                            pass        # the reset failed: answer with the error, then hang up
                         elif typ == 0x01:
                             p = struct.unpack_from('<I', data, 0)[0] if sess.tds >= 0x72000000 else 0
                             run_text(sess, data[p:].decode('utf-16le', 'replace'))
