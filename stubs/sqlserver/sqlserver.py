@@ -2124,9 +2124,12 @@ def main():
         seed()
     socketserver.ThreadingTCPServer.allow_reuse_address = True
     socketserver.ThreadingTCPServer.daemon_threads = True
-    srv = socketserver.ThreadingTCPServer(('127.0.0.1', a.port), Handler)
-    udp = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
-    udp.bind(('127.0.0.1', 1434))
+    try:
+        srv = socketserver.ThreadingTCPServer(('127.0.0.1', a.port), Handler)
+        udp = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
+        udp.bind(('127.0.0.1', 1434))
+    except OSError as e:
+        sys.exit('sqlserver.py: cannot listen on 127.0.0.1 (TCP %d, UDP 1434): %s' % (a.port, e))
     threading.Thread(target=ssrp, args=(udp, a.port), daemon=True).start()
     signal.signal(signal.SIGTERM, lambda *x: sys.exit(0))
     print('ready', flush=True)
