@@ -16,13 +16,20 @@ namespace Sjekk_programvare.Tests
         public const string Supportpassord = "<support-password>";
         public readonly List<string> Meldinger = new List<string>();
         readonly Queue<object> svar = new Queue<object>();
+        readonly HashSet<Form> venter = new HashSet<Form>();
         readonly Timer timer = new Timer { Interval = 50 };
 
-        public Dialoger(params object[] svarene)
+        public Dialoger()
         {
-            foreach (object s in svarene) svar.Enqueue(s);
             timer.Tick += Svar;
             timer.Start();
+        }
+
+        /// <summary>Queues answers for the next dialogs: a DialogResult for a message box, a text for the password or comment dialog, a path for a file or folder dialog.</summary>
+        public Dialoger Neste(params object[] svarene)
+        {
+            foreach (object s in svarene) svar.Enqueue(s);
+            return this;
         }
 
         public string Siste
@@ -34,9 +41,9 @@ namespace Sjekk_programvare.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!f.Modal || f.Tag as string == "besvart") continue;
+                if (!f.Modal || venter.Contains(f)) continue;
                 string type = f.GetType().Name;
-                if (type == "MessageBoxForm")
+                if (type == "MessageBoxForm" && f.DialogResult == DialogResult.None)
                 {
                     Meldinger.Add((string)Felt(f, "msgbox_text"));
                     MessageBoxButtons knapper = (MessageBoxButtons)Felt(f, "msgbox_buttons");
@@ -45,8 +52,8 @@ namespace Sjekk_programvare.Tests
                 }
                 else if (f is passord || f is kommentar)
                 {
-                    f.Controls.OfType<TextBox>().First().Text = svar.Count > 0 && svar.Peek() is string ? (string)svar.Dequeue() : f is passord ? Supportpassord : "test";
-                    f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    string tekst = svar.Count > 0 && svar.Peek() is string ? (string)svar.Dequeue() : f is passord ? Supportpassord : "test";
+                    Senere(f, f.Controls.OfType<TextBox>().First(), tekst, f.Controls.OfType<Button>().First(b => b.Text == "OK"));
                 }
                 else if (type == "DialogForm")
                 {
@@ -54,8 +61,7 @@ namespace Sjekk_programvare.Tests
                     string sti = svar.Count > 0 && svar.Peek() is string ? (string)svar.Dequeue() : null;
                     if (dialog is FileDialog && sti != null)
                     {
-                        ((ComboBox)Felt(dialog, "fileNameComboBox")).Text = sti;
-                        ((Button)Felt(dialog, "openSaveButton")).PerformClick();
+                        Senere(f, (ComboBox)Felt(dialog, "fileNameComboBox"), sti, (Button)Felt(dialog, "openSaveButton"));
                     }
                     else if (dialog is FolderBrowserDialog && sti != null)
                     {
@@ -65,10 +71,14 @@ namespace Sjekk_programvare.Tests
                     else
                         f.DialogResult = DialogResult.Cancel;
                 }
-                else
-                    continue;
-                f.Tag = "besvart";
             }
+        }
+
+        /// <summary>Types and clicks after this tick, so a dialog that the click opens gets answered too.</summary>
+        void Senere(Form f, Control felt, string tekst, Button knapp)
+        {
+            venter.Add(f);
+            f.BeginInvoke(new MethodInvoker(() => { felt.Text = tekst; knapp.PerformClick(); venter.Remove(f); }));
         }
 
         static object Felt(object o, string navn)
@@ -84,6 +94,69 @@ namespace Sjekk_programvare.Tests
         public void Dispose()
         {
             timer.Dispose();
+        }
+    }
+}
+
+namespace Sjekk_programvare.Tests
+{
+    /// <summary>Reaches the controls and handlers of a form the way its designer code joins them.</summary>
+    public static class Skjema
+    {
+        public static T Felt<T>(object o, string navn)
+        {
+            return (T)o.GetType().GetField(navn, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        public static string Tekst(object o, string navn)
+        {
+            return Felt<Control>(o, navn).Text;
+        }
+
+        public static void Klikk(object o, string navn)
+        {
+            object k = Felt<object>(o, navn);
+            if (k is ToolStripItem) ((ToolStripItem)k).PerformClick();
+            else ((Button)k).PerformClick();
+        }
+
+        /// <summary>The main window after Form1_Load has run the checks of the given mode.</summary>
+        public static Systemsjekk Hovedvindu(string modus)
+        {
+            variabler.menyvalg = modus;
+            variabler.testteller = 0;
+            Systemsjekk s = new Systemsjekk();
+            s.Show();
+            return s;
+        }
+    }
+}
+
+namespace Sjekk_programvare.Tests
+{
+    /// <summary>
+    /// Reads the SQL Server stand-in as sa, to see what a job changed. Unpooled: a session that a
+    /// job ends (kill, ROLLBACK IMMEDIATE) would otherwise come back from the pool broken, as it
+    /// does for the program itself, which is why Glemt() forgets the program's pooled sessions.
+    /// </summary>
+    public static class Sql
+    {
+        public const string Bst = "Data Source=127.0.0.1\\BS2002;Initial Catalog=bs2002;User ID=sa;Password=PRIMARY_SA_PASSWORD;Pooling=false";
+        public const string Hbs = "Data Source=127.0.0.1\\SMARTSENTER;Initial Catalog=hbs;User ID=sa;Password=PRIMARY_SA_PASSWORD;Pooling=false";
+
+        public static void Glemt()
+        {
+            System.Data.SqlClient.SqlConnection.ClearAllPools();
+        }
+
+        public static object Verdi(string sql, string tilkobling = Bst)
+        {
+            using (var c = new System.Data.SqlClient.SqlConnection(tilkobling))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, c))
+            {
+                c.Open();
+                return cmd.ExecuteScalar();
+            }
         }
     }
 }

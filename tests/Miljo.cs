@@ -21,7 +21,7 @@ namespace Sjekk_programvare.Tests
         public Miljo()
         {
             Environment.SetEnvironmentVariable("SJEKK_PROGRAMLOGG", Programlogg);
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(Rot, "stubs/windows/bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Rot, "stubs/windows/programmer") + ":" + Environment.GetEnvironmentVariable("PATH"));
             Seed();
             NySqlServer();
             if (!Svarer(21)) ftp = Start("/usr/bin/python3", "stubs/ftp/ftpserver.py", 21);
