@@ -18,7 +18,7 @@ namespace Sjekk_programvare.Tests
         public BstTests(Miljo miljo)
         {
             this.miljo = miljo;
-            miljo.NySqlServer();
+            miljo.Nullstill();
             s = Hovedvindu("bst");
         }
 

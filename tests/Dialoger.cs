@@ -120,6 +120,12 @@ namespace Sjekk_programvare.Tests
             else ((Button)k).PerformClick();
         }
 
+        /// <summary>Runs a click handler of a form that is not shown (a hidden button cannot be clicked).</summary>
+        public static void Kall(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
         /// <summary>The main window after Form1_Load has run the checks of the given mode.</summary>
         public static Systemsjekk Hovedvindu(string modus)
         {

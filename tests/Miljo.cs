@@ -28,6 +28,13 @@ namespace Sjekk_programvare.Tests
             if (!Svarer(80)) web = Start("/usr/bin/python3", "stubs/web/ipserver.py", 80);
         }
 
+        /// <summary>The seeded PC and a SQL Server stand-in that holds only its seed.</summary>
+        public void Nullstill()
+        {
+            Seed();
+            NySqlServer();
+        }
+
         /// <summary>Writes the registry keys and files of the seeded PC again.</summary>
         public void Seed()
         {
