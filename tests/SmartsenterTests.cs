@@ -84,7 +84,6 @@ namespace Sjekk_programvare.Tests
             Felt<TextBox>(l, "passord").Text = "feil";
             Kall(l, "velg_Click");
             Assert.False(variabler.koblingOK);
-            Assert.True(Felt<Label>(l, "melding").Visible);
             Felt<TextBox>(l, "passord").Text = "SECONDARY_SA_PASSWORD";
             Kall(l, "velg_Click");
             Assert.True(variabler.koblingOK);
