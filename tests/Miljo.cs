@@ -41,6 +41,8 @@ namespace Sjekk_programvare.Tests
             Process p = Process.Start(new ProcessStartInfo("bash", "stubs/windows/seed.sh") { WorkingDirectory = Rot, UseShellExecute = false });
             p.WaitForExit();
             Assert.Equal(0, p.ExitCode);
+            // Mono keeps registry keys that this process has read in memory: write them here too.
+            AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(Environment.GetEnvironmentVariable("SJEKK_SEED_BUILD") ?? "/tmp/sjekk-seed", "register.exe"));
         }
 
         /// <summary>Restarts the SQL Server stand-in on a new data folder, so it holds only the seed.</summary>
