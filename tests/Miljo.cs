@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using Xunit;
 
@@ -26,6 +27,18 @@ namespace Sjekk_programvare.Tests
             NySqlServer();
             if (!Svarer(21)) ftp = Start("/usr/bin/python3", "stubs/ftp/ftpserver.py", 21);
             if (!Svarer(80)) web = Start("/usr/bin/python3", "stubs/web/ipserver.py", 80);
+        }
+
+        /// <summary>Waits until a program stand-in has logged a line that matches.</summary>
+        public static string Logget(Func<string, bool> linje)
+        {
+            for (int i = 0; i < 50; i++)
+            {
+                string funnet = File.Exists(Programlogg) ? File.ReadAllLines(Programlogg).FirstOrDefault(linje) : null;
+                if (funnet != null) return funnet;
+                System.Threading.Thread.Sleep(100);
+            }
+            return null;
         }
 
         /// <summary>The seeded PC and a SQL Server stand-in that holds only its seed.</summary>

@@ -162,7 +162,7 @@ namespace Sjekk_programvare.Tests
             Klikk(s, "åpneAdministratorprogramToolStripMenuItem");
             Klikk(s, "toolStrip_apnesikkerhetskopiprogramBST");
             Klikk(s, "logmeinToolStripMenuItem");
-            System.Threading.Thread.Sleep(1000);
+            Miljo.Logget(l => l.StartsWith("iexplore"));
             string[] logg = File.ReadAllLines(Miljo.Programlogg);
             Assert.Contains(logg, l => l.StartsWith("notepad.exe ") && l.EndsWith("calvidor.ini"));
             Assert.Contains(logg, l => l.StartsWith("explorer.exe "));

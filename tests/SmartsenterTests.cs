@@ -133,7 +133,7 @@ namespace Sjekk_programvare.Tests
             f.Close();
             Assert.Equal(1, Sql.Verdi("SELECT COUNT(*) FROM AUUs_User WHERE AUUs_Login='ola.nordmann'", Sql.Hbs));
             Assert.Equal("Husk å kjør en reparasjon av databasen etterpå.", d.Siste);
-            Assert.Contains("Backup.exe", File.ReadAllText(Miljo.Programlogg));
+            Assert.NotNull(Miljo.Logget(l => l.Contains("Backup.exe")));
         }
 
         [Fact]
