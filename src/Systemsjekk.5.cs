@@ -840,8 +840,8 @@ namespace Sjekk_programvare
             sw.WriteLine("Citrix reciever:\t" + lbl_citrix.Text);
             sw.WriteLine("Citrix versjon:\t\t" + lbl_citrix_versjon.Text);
             sw.WriteLine("Citrix installdato:\t" + lbl_citrix_installasjonsdato.Text);
-            sw.WriteLine("Citrix plugin:\t\t" + lbl_ica_leser.Text);
-            sw.WriteLine("ICA leser:\t\t" + lbl_citrix_plugin.Text);
+            sw.WriteLine("Citrix plugin:\t\t" + lbl_citrix_plugin.Text);
+            sw.WriteLine("ICA leser:\t\t" + lbl_ica_leser.Text);
 
             sw.WriteLine("");
             sw.WriteLine("");
