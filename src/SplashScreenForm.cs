@@ -39,12 +39,6 @@ namespace Sjekk_programvare
                 status.Text = Text;
         }
 
-        /// <summary>The text of the status line.</summary>
-        public string StatusText
-        {
-            get { return status.Text; }
-        }
-
         private void InitializeComponent()
         {
             this.tittel = new System.Windows.Forms.Label();
