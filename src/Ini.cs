@@ -11,7 +11,7 @@ namespace Ini
     /// </summary>
     public class inifiler
     {
-        public string path;
+        private string path;
 
         public inifiler(string INIPath)
         {
