@@ -13,24 +13,33 @@ namespace Sjekk_programvare
     public class VelgSQLserver : Form
     {
         private Label label1;
-        private ComboBox servere;
+        protected ComboBox valg;
         private Button ok;
         private Button avbryt;
+        private string nøkkel;
 
-        public VelgSQLserver()
+        public VelgSQLserver() : this("Velg dataområde", "SQL server (maskinnavn\\instans) :", "datasrc")
         {
-            InitializeComponent();
             // The servers the checks found; the current BST server comes first.
             List<string> kjente = new List<string>();
             foreach (string s in new string[] { variabler.bst_server, variabler.bst_server_virtualstore, variabler.smartsenter_server })
                 if (!string.IsNullOrEmpty(s) && !kjente.Contains(s)) kjente.Add(s);
-            servere.Items.AddRange(kjente.ToArray());
-            servere.Text = variabler.bst_server;
+            valg.Items.AddRange(kjente.ToArray());
+            valg.Text = variabler.bst_server;
+        }
+
+        /// <summary>A form that writes the chosen value as [db] nøkkel into both BST ini files.</summary>
+        protected VelgSQLserver(string tittel, string ledetekst, string nøkkel)
+        {
+            InitializeComponent();
+            Text = tittel;
+            label1.Text = ledetekst;
+            this.nøkkel = nøkkel;
         }
 
         private void ok_Click(object sender, EventArgs e)
         {
-            skriv_til_bst_inifiler("datasrc", servere.Text);
+            skriv_til_bst_inifiler(nøkkel, valg.Text);
             MessageBox.Show("Inifiler er oppdatert.");
             Close();
         }
@@ -39,7 +48,7 @@ namespace Sjekk_programvare
         /// Writes one [db] key into the ini file in the install folder, found as
         /// sjekk_calvidor_total finds it, and into the VirtualStore copy.
         /// </summary>
-        public static void skriv_til_bst_inifiler(string nøkkel, string verdi)
+        private static void skriv_til_bst_inifiler(string nøkkel, string verdi)
         {
             DatabaseQueries bst = new DatabaseQueries();
             string inifil_installasjonsmappe = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + "\\Calvidor\\Calvidor Total\\Bin\\calvidor.ini";
@@ -58,7 +67,7 @@ namespace Sjekk_programvare
         private void InitializeComponent()
         {
             this.label1 = new System.Windows.Forms.Label();
-            this.servere = new System.Windows.Forms.ComboBox();
+            this.valg = new System.Windows.Forms.ComboBox();
             this.ok = new System.Windows.Forms.Button();
             this.avbryt = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -68,14 +77,13 @@ namespace Sjekk_programvare
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(20, 20);
             this.label1.Name = "label1";
-            this.label1.Text = "SQL server (maskinnavn\\instans) :";
             //
             // servere
             //
-            this.servere.Location = new System.Drawing.Point(20, 40);
-            this.servere.Name = "servere";
-            this.servere.Size = new System.Drawing.Size(280, 21);
-            this.servere.TabIndex = 0;
+            this.valg.Location = new System.Drawing.Point(20, 40);
+            this.valg.Name = "valg";
+            this.valg.Size = new System.Drawing.Size(280, 21);
+            this.valg.TabIndex = 0;
             //
             // ok
             //
@@ -99,11 +107,10 @@ namespace Sjekk_programvare
             //
             this.ClientSize = new System.Drawing.Size(320, 115);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.servere);
+            this.Controls.Add(this.valg);
             this.Controls.Add(this.ok);
             this.Controls.Add(this.avbryt);
             this.Name = "VelgSQLserver";
-            this.Text = "Velg dataområde";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -45,8 +45,8 @@ namespace Sjekk_programvare.Tests
                 string type = f.GetType().Name;
                 if (type == "MessageBoxForm" && f.DialogResult == DialogResult.None)
                 {
-                    Meldinger.Add((string)Felt(f, "msgbox_text"));
-                    MessageBoxButtons knapper = (MessageBoxButtons)Felt(f, "msgbox_buttons");
+                    Meldinger.Add(Skjema.Felt<string>(f, "msgbox_text"));
+                    MessageBoxButtons knapper = Skjema.Felt<MessageBoxButtons>(f, "msgbox_buttons");
                     object s = svar.Count > 0 && svar.Peek() is DialogResult ? svar.Dequeue() : null;
                     f.DialogResult = s != null ? (DialogResult)s : knapper == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
                 }
@@ -57,11 +57,11 @@ namespace Sjekk_programvare.Tests
                 }
                 else if (type == "DialogForm")
                 {
-                    object dialog = Felt(f, "owner");
+                    object dialog = Skjema.Felt<object>(f, "owner");
                     string sti = svar.Count > 0 && svar.Peek() is string ? (string)svar.Dequeue() : null;
                     if (dialog is FileDialog && sti != null)
                     {
-                        Senere(f, (ComboBox)Felt(dialog, "fileNameComboBox"), sti, (Button)Felt(dialog, "openSaveButton"));
+                        Senere(f, Skjema.Felt<ComboBox>(dialog, "fileNameComboBox"), sti, Skjema.Felt<Button>(dialog, "openSaveButton"));
                     }
                     else if (dialog is FolderBrowserDialog && sti != null)
                     {
@@ -81,16 +81,6 @@ namespace Sjekk_programvare.Tests
             f.BeginInvoke(new MethodInvoker(() => { felt.Text = tekst; knapp.PerformClick(); venter.Remove(f); }));
         }
 
-        static object Felt(object o, string navn)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(navn, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (fi != null) return fi.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, navn);
-        }
-
         public void Dispose()
         {
             timer.Dispose();
@@ -103,9 +93,15 @@ namespace Sjekk_programvare.Tests
     /// <summary>Reaches the controls and handlers of a form the way its designer code joins them.</summary>
     public static class Skjema
     {
+        /// <summary>A field of the object's class or of a class it derives from.</summary>
         public static T Felt<T>(object o, string navn)
         {
-            return (T)o.GetType().GetField(navn, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(navn, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (fi != null) return (T)fi.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, navn);
         }
 
         public static string Tekst(object o, string navn)

@@ -68,16 +68,16 @@ namespace Sjekk_programvare.Tests
         {
             Klikk(s, "bestemSelvDataområdeIInifilerToolStripMenuItem");
             VelgSQLserver v = Application.OpenForms.OfType<VelgSQLserver>().Single();
-            Assert.Equal("127.0.0.1\\BS2002", Felt<ComboBox>(v, "servere").Text);
-            Felt<ComboBox>(v, "servere").Text = "SERVER\\BS2002";
+            Assert.Equal("127.0.0.1\\BS2002", Felt<ComboBox>(v, "valg").Text);
+            Felt<ComboBox>(v, "valg").Text = "SERVER\\BS2002";
             Klikk(v, "ok");
             Assert.Equal("SERVER\\BS2002", Les(Programfiler, "datasrc"));
             Assert.Equal("SERVER\\BS2002", Les(Virtualstore, "datasrc"));
 
             Klikk(s, "feilmeldingToolStripMenuItem1");
             VelgDatabase b = Application.OpenForms.OfType<VelgDatabase>().Single();
-            Assert.Equal(new[] { "bs2002", "hbs", "HBSPBSK" }, Felt<ComboBox>(b, "databasenavn").Items.Cast<string>());
-            Felt<ComboBox>(b, "databasenavn").Text = "hbs";
+            Assert.Equal(new[] { "bs2002", "hbs", "HBSPBSK" }, Felt<ComboBox>(b, "valg").Items.Cast<string>());
+            Felt<ComboBox>(b, "valg").Text = "hbs";
             Klikk(b, "ok");
             Assert.Equal("hbs", Les(Programfiler, "database"));
             Assert.Equal("hbs", Les(Virtualstore, "database"));
