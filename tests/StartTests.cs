@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -19,33 +20,41 @@ namespace Sjekk_programvare.Tests
             miljo.Nullstill();
         }
 
-        static Process Start(string modus, bool utdata)
+        /// <summary>Starts the program; what it prints is collected in utdata.</summary>
+        static Process Start(string modus, StringBuilder utdata)
         {
-            ProcessStartInfo p = new ProcessStartInfo("mono", "Sjekk_programvare.exe " + modus)
+            ProcessStartInfo i = new ProcessStartInfo("mono", "Sjekk_programvare.exe " + modus)
             {
                 WorkingDirectory = Path.GetDirectoryName(typeof(Systemsjekk).Assembly.Location),
                 UseShellExecute = false,
-                RedirectStandardOutput = utdata
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
             };
-            p.EnvironmentVariables["MONO_IOMAP"] = "all";
-            return Process.Start(p);
+            i.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Process p = new Process { StartInfo = i };
+            p.OutputDataReceived += (o, e) => { lock (utdata) utdata.AppendLine(e.Data); };
+            p.ErrorDataReceived += (o, e) => { lock (utdata) utdata.AppendLine(e.Data); };
+            p.Start();
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            return p;
         }
 
         [Fact]
         public void ProgrammetStarterIHverModus()
         {
             // The full check stops at its first Windows-only step (GetVersionEx in kernel32).
-            Process alt = Start("alt", true);
-            Assert.Contains("GetVersionEx", alt.StandardOutput.ReadToEnd());
-            alt.WaitForExit();
+            StringBuilder alt = new StringBuilder(), bst = new StringBuilder(), smartsenter = new StringBuilder();
+            Assert.True(Start("alt", alt).WaitForExit(60000));
+            Thread.Sleep(500);
+            Assert.Contains("GetVersionEx", alt.ToString());
 
-            Process bst = Start("bst", false), smartsenter = Start("smartsenter", false);
+            Process b = Start("bst", bst), s = Start("smartsenter", smartsenter);
             Thread.Sleep(10000);
-            foreach (Process p in new[] { bst, smartsenter })
-            {
-                Assert.False(p.HasExited);
-                p.Kill();
-            }
+            Assert.False(b.HasExited, bst.ToString());
+            Assert.False(s.HasExited, smartsenter.ToString());
+            b.Kill();
+            s.Kill();
         }
 
         [Fact]
