@@ -37,10 +37,12 @@ namespace Ini
 
         /// <summary>
         /// Sets the key in the section, adding the section or the key when missing; the rest of
-        /// the file stays as it is.
+        /// the file stays as it is. Writes nothing when the file's folder is missing.
         /// </summary>
         public void IniWriteValue(string Section, string Key, string Value)
         {
+            if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(path))))
+                return;
             List<string> linjer = File.Exists(path) ? new List<string>(File.ReadAllLines(path, Encoding.Default)) : new List<string>();
             string seksjon = null;
             int slutt = -1;

@@ -47,12 +47,13 @@ namespace Sjekk_programvare
         private void slett_Click(object sender, EventArgs e)
         {
             DataTable dt = tilganger.DataSource as DataTable;
-            if (dt == null || tilganger.CurrentRow == null || tilganger.CurrentRow.Index >= dt.Rows.Count)
+            DataRowView valgt = tilganger.CurrentRow == null ? null : tilganger.CurrentRow.DataBoundItem as DataRowView;
+            if (dt == null || valgt == null)
             {
                 MessageBox.Show("Du må velge en rad først");
                 return;
             }
-            DataRow rad = dt.Rows[tilganger.CurrentRow.Index];
+            DataRow rad = valgt.Row;
             if (MessageBox.Show("Er du sikker på at du vil slette tilgangen?", "Slette", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
             try

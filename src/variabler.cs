@@ -8,8 +8,8 @@ namespace Sjekk_programvare
         /// <summary>Which checks run: "alt", "bst" or "smartsenter".</summary>
         public static string menyvalg = "alt";
         public static int testteller = 0;
-        /// <summary>The numbered steps of the full check: 20 for BST, 19 for Smartsenter and 23 for the system.</summary>
-        public static int antall_tester = 62;
+        /// <summary>The numbered steps of the full check: 20 for BST, 19 for Smartsenter and 27 for the system.</summary>
+        public static int antall_tester = 66;
         public static bool koblingOK = true;
         public static string xp = "nei";
         /// <summary>"ja" only after the password dialog got the right password.</summary>

@@ -128,7 +128,9 @@ namespace Sjekk_programvare.Tests
             Klikk(s, "personalforholdSluttetToolStripMenuItem");
             Sluttet f = Application.OpenForms.OfType<Sluttet>().Single();
             DataGridView g = Felt<DataGridView>(f, "tilganger");
-            g.CurrentCell = g.Rows[1].Cells[0];
+            // Sorted by name, kari comes first while she is the second row of the table.
+            g.Sort(g.Columns["bruker"], System.ComponentModel.ListSortDirection.Ascending);
+            g.CurrentCell = g.Rows[0].Cells[0];
             Klikk(f, "slett");
             f.Close();
             Assert.Equal(0, Sql.Verdi("SELECT COUNT(*) FROM tilgangskontroll WHERE bruker='kari'"));

@@ -61,6 +61,14 @@ namespace Sjekk_programvare.Tests
             Assert.Equal("fra_programfiler", Les(Virtualstore, "pwd"));
             Assert.Equal("bs2002", Les(Virtualstore, "database"));
             Assert.Equal("Inifiler er oppdatert.", d.Siste);
+
+            // A PC without the VirtualStore copy: only the install folder's file is written.
+            Directory.Delete(Path.GetDirectoryName(Virtualstore), true);
+            d.Meldinger.Clear();
+            Klikk(s, "settDataområdeTilDatamskinnavnIInifilerToolStripMenuItem");
+            Assert.Equal(Environment.MachineName + "\\BS2002", Les(Programfiler, "datasrc"));
+            Assert.False(File.Exists(Virtualstore));
+            Assert.Equal("Inifiler er oppdatert.", d.Siste);
         }
 
         [Fact]

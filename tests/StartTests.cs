@@ -72,7 +72,7 @@ namespace Sjekk_programvare.Tests
                 Assert.Equal("127.0.0.1\\BS2002", Tekst(s, "lbl_bst_server"));
                 Assert.Equal("Login funnet", Tekst(s, "lbl_hbsadmin_hbs"));
                 Thread.Sleep(500);
-                Assert.Equal("Test 40 av 62 : Finner windowsversjon...", Tekst(splash.GetValue(null), "status"));
+                Assert.Equal("Test 40 av 66 : Finner windowsversjon...", Tekst(splash.GetValue(null), "status"));
                 SplashScreen.CloseSplashScreen();
 
                 s.sjekk_mulige_feilkilder();
