@@ -209,12 +209,6 @@ def f_len(s):
     return None if s is None else len(tostr(s).rstrip(' '))
 
 
-def f_charindex(a, b, start=1):
-    if a is None or b is None:
-        return None
-    return tostr(b).lower().find(tostr(a).lower(), max(int(start or 1), 1) - 1) + 1
-
-
 def f_db_id(name=None):
     if name is None:
         name = CUR.db
@@ -222,37 +216,12 @@ def f_db_id(name=None):
     return r[0] if r else None
 
 
-def f_db_name(i=None):
-    if i is None:
-        return CUR.db
-    r = c1('SELECT name FROM stub_databases WHERE database_id = ?', i)
-    return r[0] if r else None
-
-
-def f_datepart(part):
-    def f(d):
-        d = parse_dt(d)
-        return None if d is None else getattr(d, part)
-    return f
-
-
 FUNCS = {'tsql_var': (1, f_var), 'tsql_set': (2, f_set), 'tsql_plus': (2, f_plus), 'tsql_convert': (-1, f_convert),
          'tsql_left': (2, lambda s, n: None if s is None else tostr(s)[:max(n, 0)]),
-         'tsql_right': (2, lambda s, n: None if s is None else (tostr(s)[-n:] if n > 0 else '')),
-         'tsql_len': (1, f_len), 'tsql_charindex': (-1, f_charindex), 'getdate': (0, now),
-         'getutcdate': (0, lambda: dtstr(datetime.datetime.utcnow())),
-         'tsql_newid': (0, lambda: str(uuid.uuid4()).upper()),
-         'tsql_datalength': (1, lambda v: None if v is None else len(v if isinstance(v, bytes) else tostr(v).encode('utf-16le'))),
-         'db_id': (-1, f_db_id), 'db_name': (-1, f_db_name),
-         'serverproperty': (1, lambda p: PROPS.get(str(p).lower())),
-         'suser_sname': (-1, lambda *a: CUR.login), 'user_name': (-1, lambda *a: 'dbo'),
-         'tsql_year': (1, f_datepart('year')), 'tsql_month': (1, f_datepart('month')), 'tsql_day': (1, f_datepart('day'))}
-RENAME = {'LEFT': 'tsql_left', 'RIGHT': 'tsql_right', 'LEN': 'tsql_len', 'ISNULL': 'ifnull', 'SUBSTRING': 'substr',
-          'CHARINDEX': 'tsql_charindex', 'GETDATE': 'getdate', 'GETUTCDATE': 'getutcdate', 'SYSDATETIME': 'getdate',
-          'NEWID': 'tsql_newid', 'CONVERT': 'tsql_convert', 'DATALENGTH': 'tsql_datalength', 'DB_ID': 'db_id',
-          'DB_NAME': 'db_name', 'SERVERPROPERTY': 'serverproperty', 'SUSER_SNAME': 'suser_sname',
-          'SUSER_NAME': 'suser_sname', 'USER_NAME': 'user_name', 'YEAR': 'tsql_year', 'MONTH': 'tsql_month',
-          'DAY': 'tsql_day'}
+         'tsql_len': (1, f_len), 'getdate': (0, now), 'db_id': (-1, f_db_id),
+         'serverproperty': (1, lambda p: PROPS.get(str(p).lower()))}
+RENAME = {'LEFT': 'tsql_left', 'LEN': 'tsql_len', 'GETDATE': 'getdate', 'CONVERT': 'tsql_convert', 'DB_ID': 'db_id',
+          'SERVERPROPERTY': 'serverproperty'}
 
 
 def wrap(f):
@@ -380,12 +349,6 @@ def v_databases(s, db):
             'is_auto_close_on bit', rows)
 
 
-def v_sysdatabases(s, db):
-    rows = [(n, i, (login_row(o) or [None] * 4)[3], 0, 65544, cd, p)
-            for i, n, o, cd, p in cq('SELECT database_id, name, owner, create_date, path FROM stub_databases ORDER BY 1')]
-    return 'name sysname, dbid smallint, sid varbinary, mode smallint, status int, crdate datetime, filename nvarchar', rows
-
-
 def v_server_principals(s, db):
     rows = [(n, pid, sid, ty, {'S': 'SQL_LOGIN', 'U': 'WINDOWS_LOGIN', 'G': 'WINDOWS_GROUP'}.get(ty, ty), bool(dis),
              cd, md, ddb or 'master', 'us_english')
@@ -448,59 +411,30 @@ def v_database_files(s, db):
 
 
 def user_tables(db):
-    return dbconn(db).execute("SELECT name, type FROM sqlite_master WHERE type IN ('table', 'view') AND name NOT LIKE "
+    return dbconn(db).execute("SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE "
                               "'sqlite%' AND name NOT LIKE 'stub%' ORDER BY name").fetchall()
 
 
-def v_objects(s, db, only=None):
+def v_tables(s, db):
     cd = c1('SELECT create_date FROM stub_databases WHERE name = ?', db)[0]
-    rows = [(n, zlib.crc32(n.lower().encode()) & 0x7fffffff, None, 1, 0, 'U' if t == 'table' else 'V',
-             'USER_TABLE' if t == 'table' else 'VIEW', cd, cd, False)
-            for n, t in user_tables(db) if only is None or t == only]
+    rows = [(n, zlib.crc32(n.lower().encode()) & 0x7fffffff, None, 1, 0, 'U', 'USER_TABLE', cd, cd, False)
+            for (n,) in user_tables(db)]
     return ('name sysname, object_id int, principal_id int, schema_id int, parent_object_id int, type char, '
             'type_desc nvarchar, create_date datetime, modify_date datetime, is_ms_shipped bit', rows)
 
 
-def v_is_tables(s, db):
-    return ('TABLE_CATALOG sysname, TABLE_SCHEMA sysname, TABLE_NAME sysname, TABLE_TYPE varchar',
-            [(db, 'dbo', n, 'BASE TABLE' if t == 'table' else 'VIEW') for n, t in user_tables(db)])
-
-
-def v_is_columns(s, db):
-    rows = []
-    for n, t in user_tables(db):
-        for cid, col, ty, notnull, dflt, pk in dbconn(db).execute('PRAGMA table_info("%s")' % n.replace('"', '""')):
-            base, ln = parse_type(ty)
-            rows.append((db, 'dbo', n, col, cid + 1, dflt, 'NO' if notnull or pk else 'YES', base,
-                         -1 if ln == 'max' else ln))
-    return ('TABLE_CATALOG sysname, TABLE_SCHEMA sysname, TABLE_NAME sysname, COLUMN_NAME sysname, ORDINAL_POSITION int, '
-            'COLUMN_DEFAULT nvarchar, IS_NULLABLE varchar, DATA_TYPE nvarchar, CHARACTER_MAXIMUM_LENGTH int', rows)
-
-
-def v_configurations(s, db):
-    rows = [(k + 100, n, cv, mn, mx, rv, n, True, bool(adv)) for k, (n, mn, mx, cv, rv, adv) in
-            enumerate(cq('SELECT name, minimum, maximum, config_value, run_value, advanced FROM stub_config ORDER BY name'))]
-    return ('configuration_id int, name nvarchar, value int, minimum int, maximum int, value_in_use int, '
-            'description nvarchar, is_dynamic bit, is_advanced bit', rows)
-
-
-VIEWS = {'databases': v_databases, 'sysdatabases': v_sysdatabases, 'server_principals': v_server_principals,
-         'syslogins': v_syslogins, 'sql_logins': v_server_principals, 'database_principals': v_database_principals,
-         'sysprocesses': v_sysprocesses, 'database_files': v_database_files, 'objects': v_objects,
-         'tables': lambda s, db: v_objects(s, db, 'table'), 'views': lambda s, db: v_objects(s, db, 'view'),
-         'information_schema.tables': v_is_tables, 'information_schema.columns': v_is_columns,
-         'configurations': v_configurations}
-LEGACY = {'sysprocesses', 'sysdatabases', 'syslogins'}
+VIEWS = {'databases': v_databases, 'server_principals': v_server_principals, 'syslogins': v_syslogins,
+         'database_principals': v_database_principals, 'sysprocesses': v_sysprocesses,
+         'database_files': v_database_files, 'tables': v_tables}
+LEGACY = {'sysprocesses', 'syslogins'}
 
 
 def vname(v, db):
-    return '__%s_%s' % (v.replace('.', '_'), db.lower())
+    return '__%s_%s' % (v, db.lower())
 
 
 def materialize(c, sess, v, db):
     cols, rows = VIEWS[v](sess, db)
-    if v == 'sql_logins':
-        rows = [r for r in rows if r[3] == 'S']
     cols = re.sub(r'(\w+ (?:sysname|nvarchar|varchar|char|nchar))', r'\1 COLLATE NOCASE', cols)
     t = vname(v, db)
     c.execute('DROP TABLE IF EXISTS temp."%s"' % t)
@@ -549,25 +483,16 @@ def at(t, i):
 
 
 STARTERS = set('SELECT INSERT UPDATE DELETE CREATE ALTER DROP USE EXEC EXECUTE DECLARE SET IF ELSE BEGIN END PRINT '
-               'RETURN BACKUP RESTORE KILL GRANT REVOKE DENY TRUNCATE WHILE RECONFIGURE COMMIT ROLLBACK CHECKPOINT '
-               'WAITFOR MERGE'.split())
+               'RETURN BACKUP RESTORE KILL RECONFIGURE'.split())
 
 
 def continues(cur, w, nx):
     f, p = W(cur[0]), W(cur[-1])
-    if f in ('GRANT', 'REVOKE', 'DENY'):
-        return True
     if w == 'SET':
         return f in ('UPDATE', 'ALTER') and not any(W(x) == 'SET' for x in cur)
     if w == 'SELECT':
         return (p in ('UNION', 'ALL', 'EXCEPT', 'INTERSECT', 'AS', 'FOR') or f == 'WITH'
                 or f == 'INSERT' and not any(W(x) in ('VALUES', 'SELECT') for x in cur))
-    if w in ('ROLLBACK', 'COMMIT'):
-        return p == 'WITH'
-    if w == 'ALTER':
-        return nx == 'COLUMN'
-    if w == 'DROP':
-        return f == 'ALTER' and W(at(cur, 1)) == 'TABLE'
     if w in ('INSERT', 'UPDATE', 'DELETE'):
         return p in ('ON', 'FOR')
     return False
@@ -595,8 +520,7 @@ def split_stmts(toks):
             case += 1
         elif w == 'END' and case:
             case -= 1
-        elif depth == 0 and len(cur) == 1 and (w in ('ELSE', 'END') or w == 'BEGIN' and W(at(toks, i + 1)) not in
-                                                ('TRAN', 'TRANSACTION', 'TRY', 'CATCH', 'DISTRIBUTED')):
+        elif depth == 0 and len(cur) == 1 and w in ('ELSE', 'END', 'BEGIN'):
             out.append(cur)
             cur = []
     if cur:
@@ -624,12 +548,12 @@ def one(stmts, i):
     if w == 'BEGIN' and len(s) == 1:
         body, i = build(stmts, i + 1, True)
         return ('block', body), i
-    if w in ('IF', 'WHILE'):
+    if w == 'IF':
         if len(s) < 2 or i + 1 >= len(stmts):
             raise SqlErr(102, "Incorrect syntax near '%s'." % s[-1][1])
         body, j = one(stmts, i + 1)
         els = None
-        if w == 'IF' and j < len(stmts) and W(stmts[j][0]) == 'ELSE' and len(stmts[j]) == 1:
+        if j < len(stmts) and W(stmts[j][0]) == 'ELSE' and len(stmts[j]) == 1:
             if j + 1 >= len(stmts):
                 raise SqlErr(102, "Incorrect syntax near 'ELSE'.")
             els, j = one(stmts, j + 1)
@@ -715,28 +639,20 @@ KEYWORDS = set('SELECT FROM WHERE AND OR NOT IS IN LIKE BETWEEN AS ON JOIN INNER
                'ESCAPE COLLATE UPDATE DELETE INSERT WITH OVER PARTITION RETURN PRINT IF'.split())
 ENDSEL = {'FROM', 'INTO', 'WHERE', 'GROUP', 'ORDER', 'HAVING', 'UNION', 'EXCEPT', 'INTERSECT', 'FOR', 'OPTION', 'LIMIT'}
 NONB = {'+', '-', '*', '/', '%', '.', '~'}
-HINTS = {'NOLOCK', 'READUNCOMMITTED', 'ROWLOCK', 'UPDLOCK', 'HOLDLOCK', 'TABLOCK', 'TABLOCKX', 'READPAST', 'XLOCK', 'PAGLOCK'}
 
 
 def gvar(sess, n):
-    if n == 'identity':
-        return 'last_insert_rowid()'
-    vals = {'version': VERSION, 'servername': SERVERNAME, 'servicename': 'SQLEXPRESS', 'spid': sess.spid,
-            'rowcount': sess.rowcount, 'error': sess.errnum, 'trancount': 0, 'language': 'us_english',
-            'max_connections': 32767, 'datefirst': 7, 'textsize': 2147483647, 'langid': 0, 'nestlevel': 0,
-            'procid': 0, 'lock_timeout': -1, 'microsoftversion': 171642784}
-    if n not in vals:
+    if n != 'version':
         raise SqlErr(137, 'Must declare the scalar variable "@@%s".' % n)
-    return literal(vals[n])
+    return literal(VERSION)
 
 
 def resolve(sess, parts, views):
     low = [p.lower() for p in parts]
     if len(parts) == 1 and low[0] not in LEGACY:
         return None
-    if (len(parts) == 1 or low[-2] in ('sys', 'information_schema')
-            or len(parts) == 3 and low[1] in ('', 'dbo') and low[2] in LEGACY):
-        name = ('information_schema.' if len(parts) > 1 and low[-2] == 'information_schema' else '') + low[-1]
+    if len(parts) == 1 or low[-2] == 'sys' or len(parts) == 3 and low[1] in ('', 'dbo') and low[2] in LEGACY:
+        name = low[-1]
         if name not in VIEWS:
             raise SqlErr(208, "Invalid object name '%s'." % '.'.join(parts))
         db = need_db(parts[0] if len(parts) == 3 and parts[0] else sess.db)[1]
@@ -781,16 +697,9 @@ def translate(sess, t, select=False):
                 continue
             if w in RENAME and isop(at(t, i + 1), '('):
                 out.append(('id', RENAME[w]))
-            elif w in ('CURRENT_TIMESTAMP',):
-                out += [('id', 'getdate'), ('op', '('), ('op', ')')]
-            elif w in ('SYSTEM_USER', 'SESSION_USER'):
-                out.append(('str', sess.login))
             elif w == 'COLLATE':
                 i += 2
                 continue
-            elif w == 'WITH' and isop(at(t, i + 1), '(') and W(at(t, i + 2)) in HINTS:
-                while i < n and not isop(t[i], ')'):
-                    i += 1
             else:
                 out.append(t[i])
         else:
@@ -868,7 +777,7 @@ def fold(seg):
 def is_dt(body):
     if len(body) != 2 or body[1][0] != 'grp':
         return False
-    if body[0] in (('id', 'getdate'), ('id', 'getutcdate')):
+    if body[0] == ('id', 'getdate'):
         return True
     g = body[1][1]
     return body[0] == ('id', 'tsql_convert') and g and g[0][0] == 'str' and parse_type(g[0][1])[0] in DATES
@@ -1013,18 +922,15 @@ def run_node(sess, n, first=False):
     if n[0] == 'block':
         for x in n[1]:
             run_node(sess, x)
-    elif n[0] in ('IF', 'WHILE'):
-        for _ in range(100000):
-            try:
-                ok = cond(sess, n[1])
-            except SqlErr as e:
-                return sess.fail(e)
-            if ok:
-                run_node(sess, n[2])
-            elif n[3]:
-                run_node(sess, n[3])
-            if not ok or n[0] == 'IF':
-                return
+    elif n[0] == 'IF':
+        try:
+            ok = cond(sess, n[1])
+        except SqlErr as e:
+            return sess.fail(e)
+        if ok:
+            run_node(sess, n[2])
+        elif n[3]:
+            run_node(sess, n[3])
     else:
         try:
             stmt(sess, n[1], first)
@@ -1040,11 +946,8 @@ def stmt(sess, t, first):
     w, w2 = W(t[0]), W(at(t, 1))
     if w in ('SELECT', 'WITH'):
         return do_select(sess, t)
-    if w in ('INSERT', 'UPDATE', 'DELETE', 'MERGE'):
+    if w in ('INSERT', 'UPDATE', 'DELETE'):
         return do_dml(sess, t)
-    if w == 'TRUNCATE':
-        execsql(sess, 'DELETE FROM "%s"' % parse_name(t, 2)[0][-1])
-        return sess.done(0xC4)
     if w == 'USE':
         return do_use(sess, parse_name(t, 1)[0][-1])
     if w == 'SET':
@@ -1062,20 +965,16 @@ def stmt(sess, t, first):
     if w == 'RECONFIGURE':
         CAT.execute('UPDATE stub_config SET run_value = config_value')
         return sess.done(0)
-    if w in ('GRANT', 'REVOKE', 'DENY', 'COMMIT', 'ROLLBACK', 'CHECKPOINT', 'BEGIN', 'WAITFOR'):
-        return sess.done(0)
     if w == 'BACKUP':
         return do_backup(sess, t)
     if w == 'RESTORE':
         return do_restore(sess, t)
     h = {('CREATE', 'TABLE'): do_create_table, ('ALTER', 'TABLE'): do_alter_table, ('CREATE', 'DATABASE'): do_create_db,
-         ('DROP', 'DATABASE'): do_drop_db, ('ALTER', 'DATABASE'): do_alter_db, ('CREATE', 'LOGIN'): do_create_login,
+         ('ALTER', 'DATABASE'): do_alter_db, ('CREATE', 'LOGIN'): do_create_login,
          ('ALTER', 'LOGIN'): do_alter_login, ('DROP', 'LOGIN'): do_drop_login, ('CREATE', 'USER'): do_create_user,
          ('DROP', 'USER'): do_drop_user, ('ALTER', 'AUTHORIZATION'): do_alter_auth}.get((w, w2))
     if h:
         return h(sess, t)
-    if w in ('CREATE', 'DROP') and w2 in ('VIEW', 'INDEX', 'UNIQUE', 'CLUSTERED', 'NONCLUSTERED', 'TABLE'):
-        return do_ddl(sess, t)
     if first and t[0][0] in ('id', 'qid') and w not in STARTERS:
         return do_exec(sess, t, 0)
     raise SqlErr(156 if w in STARTERS | KEYWORDS else 102, "Incorrect syntax near %s." %
@@ -1102,11 +1001,10 @@ def do_select(sess, t):
                 expr = [it[0], ('op', '+'), ('op', '(')] + expr + [('op', ')')]
             new += ([('op', ',')] if k else []) + [('id', 'tsql_set'), ('op', '('), ('str', it[0][1]), ('op', ',')] + expr + [('op', ')')]
         sql, views = translate(sess, new + t[j:])
-        sess.rowcount = len(execsql(sess, sql, views)[1])
+        execsql(sess, sql, views)
         return
     sql, views = translate(sess, t, select=True)
     desc, rows, _ = execsql(sess, sql, views)
-    sess.rowcount = len(rows)
     sess.out.append(('rows', [d[0] for d in desc], rows))
     sess.done(0xC1, len(rows))
 
@@ -1117,7 +1015,6 @@ def do_dml(sess, t):
         t = t[:1] + [('id', 'INTO' if w == 'INSERT' else 'FROM')] + t[1:]
     sql, views = translate(sess, t)
     n = execsql(sess, sql, views)[2]
-    sess.rowcount = n
     sess.done({'INSERT': 0xC3, 'DELETE': 0xC4}.get(w, 0xC5), n)
 
 
@@ -1220,15 +1117,14 @@ def p_detach(sess, a):
     sess.done(0)
 
 
-def p_addrolemember(sess, a, drop=False):
+def p_addrolemember(sess, a):
     role, member = a.get('rolename') or '', a.get('membername') or ''
     if role.lower() not in DBROLES:
         raise SqlErr(15014, "The role '%s' does not exist in the current database." % role)
     if not c1('SELECT 1 FROM stub_users WHERE db = ? AND name = ?', sess.db, member):
         raise SqlErr(15410, "User or role '%s' does not exist in this database." % member, 11)
     CAT.execute('DELETE FROM stub_roles WHERE db = ? AND role = ? AND member = ?', (sess.db, role, member))
-    if not drop:
-        CAT.execute('INSERT INTO stub_roles VALUES (?, ?, ?)', (sess.db, role.lower(), member))
+    CAT.execute('INSERT INTO stub_roles VALUES (?, ?, ?)', (sess.db, role.lower(), member))
     sess.done(0)
 
 
@@ -1252,7 +1148,6 @@ def p_executesql(sess, a):
 PROCS = {'sp_configure': (p_configure, ['configname', 'configvalue']),
          'xp_loginconfig': (p_loginconfig, ['configname']), 'sp_detach_db': (p_detach, ['dbname']),
          'sp_addrolemember': (p_addrolemember, ['rolename', 'membername']),
-         'sp_droprolemember': (lambda s, a: p_addrolemember(s, a, True), ['rolename', 'membername']),
          'sp_changedbowner': (lambda s, a: set_owner(s, s.db, a.get('loginame')), ['loginame']),
          'sp_executesql': (p_executesql, ['stmt', 'params'])}
 
@@ -1309,27 +1204,10 @@ def coldef(d):
         if w not in ('CLUSTERED', 'NONCLUSTERED', 'ROWGUIDCOL', 'SPARSE'):
             rest.append(x)
         j += 1
-    rest = fix_defaults(rest)
     if ident:
         return '"%s" INTEGER PRIMARY KEY AUTOINCREMENT %s' % (name.replace('"', '""'), emit(rest)), True, name
     extra = (' PRIMARY KEY' if pk else '') + (' COLLATE NOCASE' if parse_type(ty)[0] in CHARS else '')
     return '"%s" %s%s %s' % (name.replace('"', '""'), ty, extra, emit(rest)), False, name
-
-
-def fix_defaults(items):
-    out = []
-    for k, x in enumerate(items):
-        if x[0] == 'grp':
-            x = ('grp', fix_defaults(x[1]))
-        if x[0] == 'id' and x[1].upper() in ('GETDATE', 'SYSDATETIME') and at(items, k + 1) and items[k + 1][0] == 'grp':
-            out.append(('raw', "strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime')"))
-            items[k + 1] = ('skip', None)
-        elif x[0] == 'id' and x[1].upper() == 'NEWID' and at(items, k + 1) and items[k + 1][0] == 'grp':
-            out.append(('raw', 'upper(hex(randomblob(16)))'))
-            items[k + 1] = ('skip', None)
-        elif x[0] != 'skip':
-            out.append(x)
-    return out
 
 
 def strip_storage(items):
@@ -1385,30 +1263,18 @@ def group_flat(x):
 def do_alter_table(sess, t):
     parts, i = parse_name(t, 2)
     name = parts[-1].replace('"', '""')
-    w = W(at(t, i))
+    if W(at(t, i)) != 'ADD':
+        raise SqlErr(102, "Incorrect syntax near '%s'." % (t[i][1] if i < len(t) else name))
     try:
-        if w == 'ADD':
-            for d in split_commas(group(t[i + 1:])):
-                if d and W(d[0]) not in ('CONSTRAINT', 'PRIMARY', 'UNIQUE', 'FOREIGN', 'CHECK'):
-                    execsql(sess, 'ALTER TABLE "%s" ADD COLUMN %s' % (name, coldef(d)[0]))
-        elif w == 'DROP' and W(at(t, i + 1)) == 'COLUMN':
-            for d in split_flat(t, i + 2):
-                execsql(sess, 'ALTER TABLE "%s" DROP COLUMN "%s"' % (name, d[0][1].replace('"', '""')))
-        elif w not in ('ALTER', 'DROP', 'WITH', 'NOCHECK', 'CHECK'):
-            raise SqlErr(102, "Incorrect syntax near '%s'." % (t[i][1] if i < len(t) else name))
+        for d in split_commas(group(t[i + 1:])):
+            if d and W(d[0]) not in ('CONSTRAINT', 'PRIMARY', 'UNIQUE', 'FOREIGN', 'CHECK'):
+                execsql(sess, 'ALTER TABLE "%s" ADD COLUMN %s' % (name, coldef(d)[0]))
     except SqlErr as e:
         if e.num == 2705:
             e.msg = e.msg.replace(' is specified', " in table '%s' is specified" % parts[-1])
         raise
     sess.done(0)
 
-
-def do_ddl(sess, t):
-    if W(t[0]) == 'DROP' and W(t[1]) == 'INDEX':
-        t = t[:next((k for k, x in enumerate(t) if W(x) == 'ON'), len(t))]
-    items = strip_storage(group(t))
-    execsql(sess, *translate(sess, [y for x in items for y in group_flat(x)]))
-    sess.done(0)
 
 # ---------------------------------------------------------------- databases, logins, users
 
@@ -1460,29 +1326,11 @@ def do_create_db(sess, t):
     sess.done(0)
 
 
-def do_drop_db(sess, t):
-    row = need_db(parse_name(t, 2)[0][-1])
-    if row[0] <= 4:
-        raise SqlErr(3708, "Cannot drop the database '%s' because it is a system database." % row[1])
-    if sessions_in(row[1]):
-        raise SqlErr(3702, 'Cannot drop database "%s" because it is currently in use.' % row[1])
-    close_db(row[1])
-    for tb in ('stub_users', 'stub_roles'):
-        CAT.execute('DELETE FROM %s WHERE db = ?' % tb, (row[1],))
-    CAT.execute('DELETE FROM stub_databases WHERE database_id = ?', (row[0],))
-    if os.path.exists(row[2]):
-        os.remove(row[2])
-    sess.done(0)
-
-
 def do_alter_db(sess, t):
     parts, i = parse_name(t, 2)
     row = need_db(parts[-1])
     words = {W(x) for x in t[i:]}
     mode = next((m for m in UA if m in words), None)
-    if 'MODIFY' in words:
-        raise SqlErr(5011, 'User does not have permission to alter database \'%s\', the database does not exist, or '
-                           'the database is not in a state that allows access checks.' % row[1], 14)
     if mode and mode != 'MULTI_USER':
         others = [s for s in sessions_in(row[1]) if s is not sess]
         if others and 'ROLLBACK' not in words:
@@ -1633,9 +1481,6 @@ def progress(sess, opts, what, row, size):
 
 
 def do_backup(sess, t):
-    if W(at(t, 1)) == 'LOG':
-        raise SqlErr(4208, 'The statement BACKUP LOG is not allowed while the recovery model is SIMPLE. Use BACKUP '
-                           'DATABASE or change the recovery model using ALTER DATABASE.', 16, 1, abnormal('BACKUP LOG'))
     row = need_db(parse_name(t, 2)[0][-1])
     disk, opts = disk_and_options(sess, t)
     with open(row[2], 'rb') as f:
@@ -1656,8 +1501,6 @@ def do_backup(sess, t):
 
 
 def do_restore(sess, t):
-    if W(at(t, 1)) != 'DATABASE':
-        raise SqlErr(3206, 'RESTORE %s is not supported by this server.' % t[1][1], 16, 1, abnormal('RESTORE'))
     name = parse_name(t, 2)[0][-1]
     disk, opts = disk_and_options(sess, t)
     bad = abnormal('RESTORE DATABASE')
@@ -1674,9 +1517,6 @@ def do_restore(sess, t):
     data = raw[4096:]
     row = dbrow(name)
     path = row[2] if row else bpath if bname.lower() == name.lower() and bpath else os.path.join(DATA, name + '.mdf')
-    for mv in opts.get('MOVE', []):
-        if len(mv) == 3 and str(mv[0]).lower() == blogical.lower():
-            path = ospath(mv[2])
     if row:
         if sess.db.lower() == row[1].lower():
             raise SqlErr(3102, "RESTORE cannot process database '%s' because it is in use by this session. It is "
@@ -1708,7 +1548,7 @@ def do_restore(sess, t):
 class Session:
     def __init__(self, sock=None):
         self.sock, self.spid, self.login, self.db, self.login_db = sock, 0, '', 'master', 'master'
-        self.vars, self.out, self.nocount, self.rowcount, self.errnum, self.killed = {}, [], False, 0, 0, False
+        self.vars, self.out, self.nocount, self.killed = {}, [], False, False
         self.host = self.app = ''
         self.login_time = self.last_batch = now()
         self.packet, self.tds = 4096, 0x74000004
@@ -1720,7 +1560,6 @@ class Session:
         self.out.append(('info', num, msg, cls, state))
 
     def fail(self, e):
-        self.errnum = e.num
         self.out.append(('error', e.num, e.msg, e.cls, e.state))
         for num, msg in e.more:
             self.out.append(('error', num, msg, 16, 1))
@@ -2029,7 +1868,7 @@ class Handler(socketserver.BaseRequestHandler):
                         return
                 elif typ == 0x06:
                     send_msg(sess, struct.pack('<BHHQ', 0xFD, 0x20, 0, 0))
-                elif typ in (0x01, 0x03, 0x0E) and authed:
+                elif typ in (0x01, 0x03) and authed:
                     with LOCK:
                         if sess.killed:
                             return
@@ -2048,10 +1887,8 @@ class Handler(socketserver.BaseRequestHandler):
                         elif typ == 0x01:
                             p = struct.unpack_from('<I', data, 0)[0] if sess.tds >= 0x72000000 else 0
                             run_text(sess, data[p:].decode('utf-16le', 'replace'))
-                        elif typ == 0x03:
-                            do_rpc(sess, data)
                         else:
-                            sess.fail(SqlErr(8525, 'Distributed transactions are not supported by this server.'))
+                            do_rpc(sess, data)
                         out = encode(sess, typ == 0x03)
                     send_msg(sess, out)
                     if gone:
