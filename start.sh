@@ -5,6 +5,8 @@
 # (stubs/windows/seed.sh), starts the SQL Server, FTP and IP page stand-ins unless their port
 # already answers, puts the Windows program stand-ins on PATH and runs the program with Mono.
 # Server output goes to /tmp/sjekk-sqlserver.log, /tmp/sjekk-ftp.log and /tmp/sjekk-web.log.
+# NTLM_USER_FILE names the PC's Windows user (stubs/windows/windowsbruker) for the program's Windows
+# logins (Integrated Security, through gss-ntlmssp) and for the SQL Server stand-in that checks them.
 set -e
 mode=${1:-alt}
 cd "$(dirname "$0")"
@@ -47,6 +49,7 @@ start_server() {
     echo "start.sh: no \"ready\" in $logg" >&2
 }
 
+export NTLM_USER_FILE="$rot/stubs/windows/windowsbruker"
 if [ -f stubs/sqlserver/sqlserver.py ]; then
     start_server 1433 /tmp/sjekk-sqlserver.log /usr/bin/python3 stubs/sqlserver/sqlserver.py --data "/Calvidor/Calvidor Total/Data"
 else

@@ -74,10 +74,12 @@ namespace Sjekk_programvare.Tests
             Assert.Null(Sql.Verdi("select name from sys.databases where name='bs2002'", Sql.Hbs));
             Assert.True(File.Exists(mdf));
 
-            // Attaching connects with Windows authentication, which Mono cannot do.
+            // Attaching connects with Windows authentication, as the PC's Windows user.
             d.Neste(mdf);
             Klikk(s, "kobleTilDatafilToolStripMenuItem");
-            Assert.StartsWith("Dette gikk ikke så bra.", d.Siste);
+            Assert.StartsWith("Ser ut som at vi fikk koblet til databasen.", d.Siste);
+            Assert.Equal("bs2002", Sql.Verdi("select name from sys.databases where name='bs2002'", Sql.Hbs));
+            Assert.Equal(3, Sql.Verdi("SELECT COUNT(*) FROM prosjekt"));
         }
 
         [Fact]
@@ -165,8 +167,10 @@ namespace Sjekk_programvare.Tests
         [Fact]
         public void KunderEksporteresTilCsvOgImporteresIgjen()
         {
-            string fil = Path.Combine(Path.GetTempPath(), "bst_kunder.csv");
-            s.CreateCSVFileSQL(Sql.Bst, "kontakt", fil);
+            string fil = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "bst_kunder.csv");
+            File.Delete(fil);
+            Klikk(s, "eksportereKunderTilCSVToolStripMenuItem");
+            Assert.Equal("En kundeliste i csv format er nå lagt på skrivebordet", d.Siste);
             string[] linjer = File.ReadAllLines(fil, System.Text.Encoding.GetEncoding("windows-1252"));
             Assert.Equal("navn,adresse,postnr,poststed,telefon,epost,fornavn,etternavn", linjer[0]);
             Assert.Equal(6, linjer.Length);

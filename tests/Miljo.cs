@@ -23,6 +23,8 @@ namespace Sjekk_programvare.Tests
         {
             Environment.SetEnvironmentVariable("SJEKK_PROGRAMLOGG", Programlogg);
             Environment.SetEnvironmentVariable("PATH", Path.Combine(Rot, "stubs/windows/programmer") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            // The PC's Windows user, for Integrated Security here (gss-ntlmssp) and in the SQL Server stand-in
+            Environment.SetEnvironmentVariable("NTLM_USER_FILE", Path.Combine(Rot, "stubs/windows/windowsbruker"));
             Seed();
             NySqlServer();
             if (!Svarer(21)) ftp = Start("/usr/bin/python3", "stubs/ftp/ftpserver.py", 21);

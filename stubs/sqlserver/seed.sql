@@ -1,10 +1,14 @@
 -- Seed for the SQL Server stand-in: run once, as sa, when the data folder is new.
--- Databases: bs2002 (Calvidor Total), hbs and HBSPBSK (Smartsenter); logins sa, hbsadmin, per.
+-- Databases: bs2002 (Calvidor Total), hbs and HBSPBSK (Smartsenter); logins sa, hbsadmin, per
+-- and the Windows login WORKGROUP\ola.
 -- Passwords are the placeholders the program's code and ini files use.
 ALTER LOGIN [sa] WITH PASSWORD = N'PRIMARY_SA_PASSWORD', CHECK_POLICY = OFF
 CREATE LOGIN [hbsadmin] WITH PASSWORD = N'<password>', CHECK_POLICY = OFF
 CREATE LOGIN [per] WITH PASSWORD = N'PER_PASSWORD', CHECK_POLICY = OFF
 CREATE LOGIN [NT AUTHORITY\SYSTEM] FROM WINDOWS
+-- The PC's Windows user (stubs/windows/windowsbruker), made sysadmin as SQL Server setup does for the installing user
+CREATE LOGIN [WORKGROUP\ola] FROM WINDOWS
+EXEC sp_addsrvrolemember N'WORKGROUP\ola', N'sysadmin'
 EXEC sp_configure N'remote access', N'0'
 RECONFIGURE
 GO

@@ -1232,6 +1232,16 @@ def p_addrolemember(sess, a, drop=False):
     sess.done(0)
 
 
+def p_addsrvrolemember(sess, a):
+    lr = login_row(a.get('loginame') or '')
+    if not lr:
+        raise SqlErr(15007, "'%s' is not a valid login or you do not have permission." % a.get('loginame'))
+    if (a.get('rolename') or '').lower() != 'sysadmin':     # the catalog keeps only sysadmin membership
+        raise SqlErr(15412, "'%s' is not a known fixed role." % a.get('rolename'))
+    CAT.execute('UPDATE stub_logins SET sysadmin = 1 WHERE name = ?', (lr[0],))
+    sess.done(0)
+
+
 def set_owner(sess, db, login):
     row = need_db(db)
     lr = login_row(login or '')
@@ -1253,6 +1263,7 @@ PROCS = {'sp_configure': (p_configure, ['configname', 'configvalue']),
          'xp_loginconfig': (p_loginconfig, ['configname']), 'sp_detach_db': (p_detach, ['dbname']),
          'sp_addrolemember': (p_addrolemember, ['rolename', 'membername']),
          'sp_droprolemember': (lambda s, a: p_addrolemember(s, a, True), ['rolename', 'membername']),
+         'sp_addsrvrolemember': (p_addsrvrolemember, ['loginame', 'rolename']),
          'sp_changedbowner': (lambda s, a: set_owner(s, s.db, a.get('loginame')), ['loginame']),
          'sp_executesql': (p_executesql, ['stmt', 'params'])}
 
@@ -1968,13 +1979,32 @@ def do_login(sess, d):
     user = f(40).decode('utf-16le')
     pw = bytes((((b ^ 0xA5) & 0x0F) << 4) | ((b ^ 0xA5) >> 4) for b in f(44)).decode('utf-16le', 'replace')
     sess.host, sess.app, db = f(36).decode('utf-16le'), f(48).decode('utf-16le'), f(68).decode('utf-16le')
+    windows = d[25] & 0x80
+    if windows:
+        # Windows authentication: the client's SSPI (SPNEGO/NTLM) tokens come in LOGIN7 (ibSSPI, cbSSPI) and
+        # then in SSPI messages (0x11); ours go back as SSPI tokens (0xED) until the context is complete.
+        # python3-gssapi with gss-ntlmssp checks the answer against the users in $NTLM_USER_FILE.
+        import gssapi
+        ib, cb = struct.unpack_from('<HH', d, 78)
+        ctx, tok = gssapi.SecurityContext(usage='accept'), d[ib:ib + cb]
+        try:
+            out = ctx.step(tok)
+            while not ctx.complete:
+                send_msg(sess, b'\xed' + struct.pack('<H', len(out)) + out)
+                typ, _, tok = read_msg(sess.sock)
+                if typ != 0x11:
+                    return False
+                out = ctx.step(tok)
+            user = str(ctx.initiator_name).rstrip('\0')    # gss-ntlmssp ends the name with a NUL
+        except gssapi.exceptions.GSSError:
+            windows = None
     failed = [(18456, "Login failed for user '%s'." % user, 14, 1)]
     with LOCK:
         lr = login_row(user)
-        if d[25] & 0x80:
+        if windows is None:
             errs = [(18452, 'Login failed. The login is from an untrusted domain and cannot be used with Windows '
                             'authentication.', 14, 1)]
-        elif not lr or lr[2] != 'S' or lr[1] is None or lr[1] != pw or lr[6]:
+        elif not lr or lr[6] or (lr[2] != 'U' if windows else lr[2] != 'S' or lr[1] is None or lr[1] != pw):
             errs = failed
         else:
             row = dbrow(db or lr[4] or 'master')
