@@ -486,7 +486,7 @@ STARTERS = set('SELECT INSERT UPDATE DELETE CREATE ALTER DROP USE EXEC EXECUTE D
                'RETURN BACKUP RESTORE KILL RECONFIGURE'.split())
 
 
-def continues(cur, w, nx):
+def continues(cur, w):
     f, p = W(cur[0]), W(cur[-1])
     if w == 'SET':
         return f in ('UPDATE', 'ALTER') and not any(W(x) == 'SET' for x in cur)
@@ -508,7 +508,7 @@ def split_stmts(toks):
             cur = []
             continue
         if (depth == 0 and w in STARTERS and cur and not (w in ('END', 'ELSE') and case)
-                and not continues(cur, w, W(at(toks, i + 1)))):
+                and not continues(cur, w)):
             out.append(cur)
             cur = []
         cur.append(t)
