@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Net;
+using System.Configuration;
 
 namespace Sjekk_programvare
 {
@@ -96,7 +97,7 @@ namespace Sjekk_programvare
                     var fil = upload.Text;
 
                     /* Konstruer ftpkode del */
-                    ftpkode ftp = new ftpkode("ftp://files.example//Upload//", "<ftp-support-user>", "<ftp-support-password>");
+                    ftpkode ftp = new ftpkode("ftp://files.example//Upload//", ConfigurationManager.AppSettings["ftp_brukernavn"], ConfigurationManager.AppSettings["ftp_passord"]);
                     /* Slett fil på FTP */
 
                     ftp.delete(fil);
@@ -138,7 +139,7 @@ namespace Sjekk_programvare
                     // because the exception is rethrown.
                     Cursor.Current = Cursors.WaitCursor;
                     /* Konstruer ftpkode del */
-                    ftpkode ftp = new ftpkode("ftp://files.example//Upload//", "<ftp-support-user>", "<ftp-support-password>");
+                    ftpkode ftp = new ftpkode("ftp://files.example//Upload//", ConfigurationManager.AppSettings["ftp_brukernavn"], ConfigurationManager.AppSettings["ftp_passord"]);
                     ftp.upload(Path.GetFileName(StrLogGetFileName), StrGetFileName);
                     oppdaterFTPinnhold();
                     Cursor.Current = Cursors.Default;
@@ -178,7 +179,7 @@ namespace Sjekk_programvare
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     /* Konstruer ftpkode del */
-                    ftpkode ftp = new ftpkode("ftp://files.example//Upload//", "<ftp-support-user>", "<ftp-support-password>");
+                    ftpkode ftp = new ftpkode("ftp://files.example//Upload//", ConfigurationManager.AppSettings["ftp_brukernavn"], ConfigurationManager.AppSettings["ftp_passord"]);
                     ftp.download(StrGetFileName, StrSave_GetFileName);
 
                     // The desktop list is reloaded, so the downloaded file shows up.
@@ -234,7 +235,7 @@ namespace Sjekk_programvare
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     /* Konstruer ftpkode del */
-                    ftpkode ftp = new ftpkode("ftp://files.example//Upload//", "<ftp-support-user>", "<ftp-support-password>");
+                    ftpkode ftp = new ftpkode("ftp://files.example//Upload//", ConfigurationManager.AppSettings["ftp_brukernavn"], ConfigurationManager.AppSettings["ftp_passord"]);
                     ftp.upload(Path.GetFileName(StrLogGetFileName), StrGetFileName);
                     oppdaterFTPinnhold();
                     Cursor.Current = Cursors.Default;
@@ -282,7 +283,7 @@ namespace Sjekk_programvare
                     {
                         Cursor.Current = Cursors.WaitCursor;
                         /* Konstruer ftpkode del */
-                        ftpkode ftp = new ftpkode("ftp://files.example//Upload//", "<ftp-support-user>", "<ftp-support-password>");
+                        ftpkode ftp = new ftpkode("ftp://files.example//Upload//", ConfigurationManager.AppSettings["ftp_brukernavn"], ConfigurationManager.AppSettings["ftp_passord"]);
                         ftp.upload(Path.GetFileName(StrLogGetFileName), StrGetFileName);
                         oppdaterFTPinnhold();
                         Cursor.Current = Cursors.Default;

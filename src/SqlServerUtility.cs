@@ -8,6 +8,7 @@ using System.ServiceProcess;
 using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo.Wmi;
+using System.Configuration;
 
 namespace Sjekk_programvare
 {
@@ -178,7 +179,7 @@ namespace Sjekk_programvare
 
             SqlCommand cmd = new SqlCommand();
             cmd.Connection = sqlConnection1;
-            cmd.CommandText = "CREATE LOGIN hbsadmin WITH PASSWORD = '<password>'"; 
+            cmd.CommandText = "CREATE LOGIN hbsadmin WITH PASSWORD = '" + ConfigurationManager.AppSettings["hbsadmin_passord"].Replace("'", "''") + "'";
             try
             {
                 sqlConnection1.Open();

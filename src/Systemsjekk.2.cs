@@ -19,6 +19,7 @@ using JRO;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Diagnostics;
 using Microsoft.SqlServer.Management.Smo;
+using System.Configuration;
 
 
 namespace Sjekk_programvare
@@ -394,16 +395,16 @@ namespace Sjekk_programvare
                 // The Smartsenter connection strings are built from the server and database names
                 // stored under the current user's Qualeria settings key, so both depend on what
                 // that key holds for the logged-in Windows user.
-                variabler.connectionStringSmartSenter = "Data Source=" + variabler.smartsenter_server + ";Initial Catalog=" + variabler.smartsenter_databasenavn + ";User ID=sa;Password=PRIMARY_SA_PASSWORD";
-                variabler.connectionStringSmartSenterPrisbase = "Data Source=" + variabler.smartsenter_server + ";Initial Catalog=HBSPBSK;User ID=sa;Password=PRIMARY_SA_PASSWORD";
+                variabler.connectionStringSmartSenter = "Data Source=" + variabler.smartsenter_server + ";Initial Catalog=" + variabler.smartsenter_databasenavn + ";User ID=sa;Password=" + ConfigurationManager.AppSettings["smartsenter_sa_passord"];
+                variabler.connectionStringSmartSenterPrisbase = "Data Source=" + variabler.smartsenter_server + ";Initial Catalog=HBSPBSK;User ID=sa;Password=" + ConfigurationManager.AppSettings["smartsenter_sa_passord"];
 
                 // If the first sa login does not connect, both connection strings are rebuilt with
                 // the second password. The main and price-database strings are always replaced
                 // together, so they share one password.
                 if (sqlServerUtility.IsServerConnected(variabler.connectionStringSmartSenter) == false)
                 {
-                    variabler.connectionStringSmartSenterPrisbase = "Data Source=" + variabler.smartsenter_server + ";Initial Catalog=HBSPBSK;User ID=sa;Password=SECONDARY_SA_PASSWORD";
-                    variabler.connectionStringSmartSenter = "Data Source=" + variabler.smartsenter_server + ";Initial Catalog=" + variabler.smartsenter_databasenavn + ";User ID=sa;Password=SECONDARY_SA_PASSWORD";
+                    variabler.connectionStringSmartSenterPrisbase = "Data Source=" + variabler.smartsenter_server + ";Initial Catalog=HBSPBSK;User ID=sa;Password=" + ConfigurationManager.AppSettings["smartsenter_sa_passord2"];
+                    variabler.connectionStringSmartSenter = "Data Source=" + variabler.smartsenter_server + ";Initial Catalog=" + variabler.smartsenter_databasenavn + ";User ID=sa;Password=" + ConfigurationManager.AppSettings["smartsenter_sa_passord2"];
                 }
 
                 variabler.testteller++;
