@@ -26,11 +26,12 @@ namespace Sjekk_programvare
                 string commandFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\sjekk_programvare.cmd";
                 StreamWriter fStream = new StreamWriter(commandFile);
                 // Quotes in the instance name are removed so the name cannot close the -S
-                // argument. A null instance gives an empty server name.
-                fStream.WriteLine("sqlcmd -S \"" + (instansnavn ?? "").Replace("\"", "") + "\"");
-                // The lines after the sqlcmd line are written as batch commands, not as sqlcmd
-                // input. They only reach SQL Server if sqlcmd reads them, which this file does not
-                // arrange.
+                // argument. A null instance gives an empty server name. sqlcmd runs the script
+                // written below from the batch file's own folder (%~dp0).
+                fStream.WriteLine("sqlcmd -S \"" + (instansnavn ?? "").Replace("\"", "") + "\" -i \"%~dp0sjekk_programvare_multiuser.sql\"");
+                fStream.Close();
+                // The SQL lines go into their own script, which sqlcmd reads as its input.
+                fStream = new StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\sjekk_programvare_multiuser.sql");
                 fStream.WriteLine("USE master;");
                 fStream.WriteLine("GO");
                 fStream.WriteLine("ALTER DATABASE bs2002");
@@ -39,8 +40,8 @@ namespace Sjekk_programvare
                 fStream.Close();
 
                 // Runs the generated batch file from the user's roaming AppData and does not wait
-                // for it to finish.
-                System.Diagnostics.Process.Start("cmd.exe", "/c " + commandFile);
+                // for it to finish. The path is quoted, since a profile folder can hold a space.
+                System.Diagnostics.Process.Start("cmd.exe", "/c \"" + commandFile + "\"");
             }
             catch (Exception)
             {
@@ -139,14 +140,14 @@ namespace Sjekk_programvare
 
                             // etternavn starts as DBNull, and DBNull + " " gives " ", so every
                             // word is added with a leading space. The leading space of etternavn
-                            // is kept, because only fornavn is trimmed afterwards.
+                            // is removed when the last word is added.
                             for (int i = 0; i < countname - 1; i++)
                             {
                                 dr["etternavn"] = dr["etternavn"] + " " + nameParts[i].Trim();
                             }
 
                             // Unlike the earlier words, the last word is added without Trim.
-                            dr["etternavn"] = dr["etternavn"] + " " + nameParts[countname - 1];
+                            dr["etternavn"] = (dr["etternavn"] + " " + nameParts[countname - 1]).TrimStart();
 
                         }
                         else
@@ -186,9 +187,9 @@ namespace Sjekk_programvare
             StreamWriter OurStream;
             int ColCount;
 
-            // Writes in windows-1252 so that Norwegian letters come out as single bytes. Values
-            // are written without quotes or escaping, so a comma inside a value shifts the columns
-            // that follow.
+            // Writes in windows-1252 so that Norwegian letters come out as single bytes. A value
+            // that holds a comma, a quote or a line break is put in quotes (inner quotes doubled),
+            // so it stays in its own column.
             OurStream = new StreamWriter(filnavn, false, Encoding.GetEncoding("windows-1252"));
             ColCount = dt.Columns.Count;
             for (int i = 0; i < ColCount; i++)
@@ -211,8 +212,9 @@ namespace Sjekk_programvare
                     // separators as the header.
                     if (!Convert.IsDBNull(dr[i]))
                     {
-
-                        OurStream.Write(dr[i].ToString());
+                        string verdi = dr[i].ToString();
+                        if (verdi.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0) verdi = "\"" + verdi.Replace("\"", "\"\"") + "\"";
+                        OurStream.Write(verdi);
                     }
                     if (i < ColCount - 1)
                     {
@@ -269,11 +271,10 @@ namespace Sjekk_programvare
                         }
                         if (nameParts.Length == 2)
                         {
-                            // Unlike the SQL export, the two-word check here compares
-                            // case-sensitively and only for "AS". The three-word check below uses
-                            // ToUpper, and KOMMUNE is not treated as an organisation in this
-                            // method.
-                            if (nameParts[1] == "AS")
+                            // Like the three-word check below, the two-word check compares with
+                            // ToUpper. Unlike the SQL export, only "AS" counts; KOMMUNE is not
+                            // treated as an organisation in this method.
+                            if (nameParts[1].ToUpper() == "AS")
                             {
                                 dr["fornavn"] = ".";
 
@@ -299,7 +300,7 @@ namespace Sjekk_programvare
                                     }
                                 }
 
-                                dr["etternavn"] = dr["etternavn"] + " " + nameParts[countname - 1];
+                                dr["etternavn"] = (dr["etternavn"] + " " + nameParts[countname - 1]).TrimStart();
 
 
 
@@ -535,15 +536,15 @@ namespace Sjekk_programvare
                 Process p = new Process();
                 p.StartInfo.FileName = openFileDialog1.FileName.ToString();
                 // These arguments run an unattended SQL Server setup for a named instance bs2002
-                // with the database engine only. The service account values contain a space and
-                // are not quoted.
+                // with the database engine only. The service account values contain a space, so
+                // they are quoted.
                 p.StartInfo.Arguments = " /INSTANCEID=bs2002";
                 p.StartInfo.Arguments += " /Action=Install";
                 p.StartInfo.Arguments += " /FEATURES=SQLENGINE";
                 p.StartInfo.Arguments += " /QS";
                 p.StartInfo.Arguments += " /InstanceName=bs2002";
-                p.StartInfo.Arguments += " /ISSVCACCOUNT=NT AUTHORITY\\NetworkService";
-                p.StartInfo.Arguments += " /SQLSVCACCOUNT=NT AUTHORITY\\SYSTEM";
+                p.StartInfo.Arguments += " /ISSVCACCOUNT=\"NT AUTHORITY\\NetworkService\"";
+                p.StartInfo.Arguments += " /SQLSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\"";
                 p.StartInfo.Arguments += " /ADDCURRENTUSERASSQLADMIN=True";
                 // With UseShellExecute false, the working directory must already exist, or Start
                 // throws.
