@@ -164,6 +164,11 @@ namespace Sjekk_programvare {
 
                 catch (Exception ex) {
                     MessageBox.Show(ex.Message);
+                    return;
+                }
+                finally {
+                    // Closing the connection also closes the reader if an error came first.
+                    conn.Close();
                 }
 
                 MessageBox.Show("Datoer er nå endret til formatet dd.mm.åååå");
@@ -317,6 +322,8 @@ namespace Sjekk_programvare {
             if (resultat == DialogResult.OK) {
                 l = openFileDialog1.FileName.ToString();
             }
+            else
+                return;
 
             //Må finne loggfil som ligger i samme mappe
             string dato = Filbehandling.fil_sist_redigert(l);
@@ -708,10 +715,10 @@ namespace Sjekk_programvare {
         public void skjerm() {
             float xDpi;
             float yDpi;
-            Graphics graphics = this.CreateGraphics();
-
-            xDpi = graphics.DpiX;
-            yDpi = graphics.DpiY;
+            using (Graphics graphics = this.CreateGraphics()) {
+                xDpi = graphics.DpiX;
+                yDpi = graphics.DpiY;
+            }
 
             string skalering = "Vanlig";
 
@@ -964,10 +971,13 @@ namespace Sjekk_programvare {
                 DatabaseQueries Bst = new DatabaseQueries();
                 string sql_plass = Bst.Finn_bst_instance();
                 string fil = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\sjekk_programvare.sql";
-                // The script starts with an sqlcmd line and is then followed by T-SQL batches
-                // separated by GO, and it is handed to kjør_dos_commando.
-                StreamWriter w = new StreamWriter(fil);
-                w.WriteLine("sqlcmd -S " + sql_plass);
+                string kommandofil = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\sjekk_programvare_attach.cmd";
+                // A batch file runs sqlcmd on the script beside it (%~dp0), which holds the T-SQL
+                // batches separated by GO; cmd.exe runs the batch file through kjør_dos_commando.
+                StreamWriter w = new StreamWriter(kommandofil);
+                w.WriteLine("sqlcmd -S " + sql_plass + " -i \"%~dp0sjekk_programvare.sql\"");
+                w.Close();
+                w = new StreamWriter(fil);
                 w.WriteLine("USE master;");
                 w.WriteLine("GO");
                 w.WriteLine("CREATE DATABASE bs2002");
@@ -978,7 +988,7 @@ namespace Sjekk_programvare {
 
                 w.Close();
 
-                kjør_dos_commando(fil);
+                kjør_dos_commando("/c \"" + kommandofil + "\"");
 
             }
             catch {
