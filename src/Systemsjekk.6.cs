@@ -111,15 +111,24 @@ namespace Sjekk_programvare
                     string Dest_conn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + gammelfil;
                     // The source is the renamed file and the destination is the original path. The
                     // _orginal file stays on disk as the untouched copy. Both use the Jet 4.0
-                    // provider, so only .mdb files are expected.
-                    engine.CompactDatabase(Source_conn, Dest_conn);
+                    // provider, so only .mdb files are expected. If the compaction fails, the file
+                    // gets its old name back before the error goes on.
+                    try
+                    {
+                        engine.CompactDatabase(Source_conn, Dest_conn);
+                    }
+                    catch (Exception)
+                    {
+                        File.Move(nyfil, gammelfil);
+                        throw;
+                    }
 					MessageBox.Show("Datafilen er nå komprimert/reparert.");
 				}
 			}
 			catch (Exception)
 			{
-				// The exception goes on to the menu handler. If the compaction fails after the
-				// move, the data stays only under the _orginal name.
+				// The exception goes on to the menu handler. A failed compaction has already moved
+				// the data file back to its own name.
 				throw;
 			}
 		}
@@ -268,7 +277,7 @@ namespace Sjekk_programvare
 
 		private void innholdIRutinerPåKSErBorteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			string filnavn_til_fix_ks = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "FixRutiner.sql";
+			string filnavn_til_fix_ks = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\FixRutiner.sql";
 			filbehandling filbs = new filbehandling();
 			DatabaseQueries bs = new DatabaseQueries();
 
@@ -293,12 +302,16 @@ namespace Sjekk_programvare
 			{
 
 				FileInfo fileInfo = new FileInfo(filnavn_til_fix_ks);
-				String script = fileInfo.OpenText().ReadToEnd();
-				var con = new SqlConnection(bs.Connectionstring_bst());
-				// The script goes through SMO's ServerConnection. Its ExecuteNonQuery accepts a
-				// multi-statement script.
-				var server = new Microsoft.SqlServer.Management.Smo.Server(new Microsoft.SqlServer.Management.Common.ServerConnection(con));
-				server.ConnectionContext.ExecuteNonQuery(script);
+				String script;
+				using (StreamReader leser = fileInfo.OpenText())
+					script = leser.ReadToEnd();
+				using (var con = new SqlConnection(bs.Connectionstring_bst()))
+				{
+					// The script goes through SMO's ServerConnection. Its ExecuteNonQuery accepts a
+					// multi-statement script.
+					var server = new Microsoft.SqlServer.Management.Smo.Server(new Microsoft.SqlServer.Management.Common.ServerConnection(con));
+					server.ConnectionContext.ExecuteNonQuery(script);
+				}
 				MessageBox.Show("Oppryddingen er ferdig. Du må nå sjekke at mappen til tilleggsdokumenter er satt riktig før du prøver å åpne KS på nytt");
 
 			}
@@ -726,9 +739,11 @@ namespace Sjekk_programvare
 							File.Move(gammelfil, nyfil);
 						}
 
-						if (File.Exists(Path.GetFileNameWithoutExtension(datafil_smart.Text) + "_log.LDF"))
+						// The log file lies in the same folder as the data file.
+						string loggfil = Path.GetDirectoryName(datafil_smart.Text) + "\\" + Path.GetFileNameWithoutExtension(datafil_smart.Text);
+						if (File.Exists(loggfil + "_log.LDF"))
 						{
-							File.Move(Path.GetFileNameWithoutExtension(datafil_smart.Text) + "_log.LDF", Path.GetFileNameWithoutExtension(datafil_smart.Text) + "_log_old.LDF");
+							File.Move(loggfil + "_log.LDF", loggfil + "_log_old.LDF");
 						}
 						if (Directory.Exists(lbl_smartsenter_install_mappe.Text))
 							Directory.Move(lbl_smartsenter_install_mappe.Text, lbl_smartsenter_install_mappe.Text + "_" + dagens_dato_uten_skilletegn());
@@ -748,10 +763,9 @@ namespace Sjekk_programvare
 								// exists.
 								if (Directory.Exists(subkey + "_" + dagens_dato_uten_skilletegn()))
 									Directory.Delete(subkey + "_" + dagens_dato_uten_skilletegn(), true);
+								// Only the matching folders are given the date suffix.
+								Directory.Move(subkey, subkey + "_" + dagens_dato_uten_skilletegn());
 							}
-							// Every subfolder is given the date suffix, not only the matching
-							// ones.
-							Directory.Move(subkey, subkey + "_" + dagens_dato_uten_skilletegn());
 						}
 					}
 					
