@@ -107,8 +107,8 @@ namespace Sjekk_programvare
             try
             {
                 // This is a per-user setting under HKEY_CURRENT_USER and applies to WPF programs
-                // started after the change. The value is written as a string.
-                Registry.SetValue(@"HKEY_CURRENT_USER\SOFTWARE\Microsoft\Avalon.Graphics", "DisableHWAcceleration", "1");
+                // started after the change. The value is written as the DWORD that WPF reads.
+                Registry.SetValue(@"HKEY_CURRENT_USER\SOFTWARE\Microsoft\Avalon.Graphics", "DisableHWAcceleration", 1, RegistryValueKind.DWord);
                 MessageBox.Show("Da er registerinnstillinger lagt inn.");
             }
             catch (Exception)
@@ -142,7 +142,7 @@ namespace Sjekk_programvare
         {
             // The script file is deleted and written again each time, so only the single ALTER
             // TABLE below is run.
-            string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"FixBST.sql";
+            string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\FixBST.sql";
             filbehandling Filbehandling = new filbehandling();
             DatabaseQueries Bst = new DatabaseQueries();
             if (File.Exists(path))
@@ -159,12 +159,16 @@ namespace Sjekk_programvare
                 System.IO.FileInfo file = new System.IO.FileInfo(path);
                 // The script is read back from disk and run through SMO. ExecuteNonQuery on the
                 // server connection can also run batches that contain GO separators.
-                String script = file.OpenText().ReadToEnd();
+                String script;
+                using (StreamReader leser = file.OpenText())
+                    script = leser.ReadToEnd();
 
                 // This connects using the connection string from Connectionstring_bst.
-                SqlConnection cn = new SqlConnection(Bst.Connectionstring_bst()); //Connectionstring should connect to the database instance with the database restored to be updated
-                Smo.Server server = new Smo.Server(new ServerConnection(cn));
-                server.ConnectionContext.ExecuteNonQuery(script);
+                using (SqlConnection cn = new SqlConnection(Bst.Connectionstring_bst())) //Connectionstring should connect to the database instance with the database restored to be updated
+                {
+                    Smo.Server server = new Smo.Server(new ServerConnection(cn));
+                    server.ConnectionContext.ExecuteNonQuery(script);
+                }
                 MessageBox.Show("Oppryddingen er ferdig");
             }
             catch (Exception)
@@ -199,11 +203,15 @@ namespace Sjekk_programvare
             try
             {
                 string windir = System.Environment.GetEnvironmentVariable("windir");
-                // On 64-bit Windows the management console file is looked for under SysWOW64
-                // instead of the Windows folder.
+                // On 64-bit Windows the management console file is looked for under SysWOW64,
+                // and under System32 otherwise.
                 if (sjekk_windows_bit.Is64BitOperatingSystem)  //windows 64 bit
                 {
                     windir = windir + @"\SysWOW64";
+                }
+                else
+                {
+                    windir = windir + @"\System32";
                 }
                 nettbasert n = new nettbasert();
                 // This places a shortcut on the desktop instead of starting the console directly.
@@ -247,8 +255,10 @@ namespace Sjekk_programvare
                         DataTable dt = new DataTable();
                         SqlDataAdapter da = new SqlDataAdapter(query, cnn);
                         // The path is passed as a parameter so that quotes in a file name cannot
-                        // change the SQL text.
+                        // change the SQL text. A restore can take longer than the default 30
+                        // seconds, so the command has no time limit.
                         da.SelectCommand.Parameters.AddWithValue("@fil", file);
+                        da.SelectCommand.CommandTimeout = 0;
                         // Fill is used only to run the batch. No rows are expected, and the
                         // adapter opens and closes the connection itself.
                         da.Fill(dt);
@@ -310,6 +320,7 @@ namespace Sjekk_programvare
                 DataTable dt = new DataTable();
                 SqlDataAdapter da = new SqlDataAdapter(query, cnn);
                 da.SelectCommand.Parameters.AddWithValue("@fil", fil);
+                da.SelectCommand.CommandTimeout = 0;
                 da.Fill(dt);
                 MessageBox.Show("Sikkerhetskopiering er fullført. Filen ligger i mappen " + System.IO.Path.GetDirectoryName(fil) + "\n \nHusk at eventuelle tilleggsdokumenter må kopieres manuelt.");
                 System.Diagnostics.Process.Start("explorer.exe",System.IO.Path.GetDirectoryName(fil));
@@ -370,7 +381,7 @@ namespace Sjekk_programvare
                     string file = openFileDialog1.FileName.ToString();
                     // The offset and the two-byte read below must stay as they are, because the
                     // numbers in the switch only match values read from exactly this position.
-                    System.IO.FileStream fs = new System.IO.FileStream(file, System.IO.FileMode.Open);
+                    System.IO.FileStream fs = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     Byte[] b = new Byte[2];
                     fs.Seek(3756, System.IO.SeekOrigin.Begin);
                     b[0] = (byte)fs.ReadByte();
@@ -436,7 +447,7 @@ namespace Sjekk_programvare
                     // This has the same read and the same number table as the Norwegian menu item
                     // above, with English labels. Changes to the offset or the cases must be made
                     // in both places.
-                    System.IO.FileStream fs = new System.IO.FileStream(file, System.IO.FileMode.Open);
+                    System.IO.FileStream fs = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     Byte[] b = new Byte[2];
                     fs.Seek(3756, System.IO.SeekOrigin.Begin);
                     b[0] = (byte)fs.ReadByte();
@@ -517,6 +528,7 @@ namespace Sjekk_programvare
                 DataTable dt = new DataTable();
                 SqlDataAdapter da = new SqlDataAdapter(query, cnn);
                 da.SelectCommand.Parameters.AddWithValue("@fil", fil);
+                da.SelectCommand.CommandTimeout = 0;
                 da.Fill(dt);
                 MessageBox.Show("Sikkerhetskopiering er fullført. Filen ligger i mappen " + System.IO.Path.GetDirectoryName(fil) + "\n \nHusk at eventuelle tilleggsdokumenter må kopieres manuelt.");
                 System.Diagnostics.Process.Start("explorer.exe", System.IO.Path.GetDirectoryName(fil));
@@ -556,6 +568,7 @@ namespace Sjekk_programvare
                         DataTable dt = new DataTable();
                         SqlDataAdapter da = new SqlDataAdapter(query, cnn);
                         da.SelectCommand.Parameters.AddWithValue("@fil", file);
+                        da.SelectCommand.CommandTimeout = 0;
                         da.Fill(dt);
                         MessageBox.Show("Sikkerhetskopiering er hentet inn. \nHusk at eventuelle tilleggsdokumenter må kopieres manuelt.");
                         Cursor.Current = Cursors.Default;
@@ -583,7 +596,7 @@ namespace Sjekk_programvare
             if (melding == DialogResult.Yes)
             {
                 //add mal tables
-                string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"FixRutiner.sql";
+                string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\FixRutiner.sql";
                 filbehandling Filbehandling = new filbehandling();
                 DatabaseQueries Bst = new DatabaseQueries();
                 if (File.Exists(path))
@@ -607,11 +620,15 @@ namespace Sjekk_programvare
                 try
                 {
                     System.IO.FileInfo file = new System.IO.FileInfo(path);
-                    String script = file.OpenText().ReadToEnd();
+                    String script;
+                    using (StreamReader leser = file.OpenText())
+                        script = leser.ReadToEnd();
 
-                    SqlConnection cn = new SqlConnection(Bst.Connectionstring_bst()); //Connectionstring should connect to the database instance with the database restored to be updated
-                    Smo.Server server = new Smo.Server(new ServerConnection(cn));
-                    server.ConnectionContext.ExecuteNonQuery(script);
+                    using (SqlConnection cn = new SqlConnection(Bst.Connectionstring_bst())) //Connectionstring should connect to the database instance with the database restored to be updated
+                    {
+                        Smo.Server server = new Smo.Server(new ServerConnection(cn));
+                        server.ConnectionContext.ExecuteNonQuery(script);
+                    }
                     MessageBox.Show("Oppryddingen er ferdig.");
                 }
                 catch (Exception)
