@@ -74,6 +74,11 @@ namespace Sjekk_programvare.Tests
             Assert.Null(Sql.Verdi("select name from sys.databases where name='bs2002'", Sql.Hbs));
             Assert.True(File.Exists(mdf));
 
+            // Cancelling the file dialog leaves the database detached, without an error.
+            int meldinger = d.Meldinger.Count;
+            Klikk(s, "kobleTilDatafilToolStripMenuItem");
+            Assert.Equal(meldinger, d.Meldinger.Count);
+
             // Attaching connects with Windows authentication, as the PC's Windows user.
             d.Neste(mdf);
             Klikk(s, "kobleTilDatafilToolStripMenuItem");
@@ -98,8 +103,12 @@ namespace Sjekk_programvare.Tests
             Sql.Glemt();
             Assert.Equal("MULTI_USER", new DatabaseQueries().usermode());
 
-            d.Neste(bak);
-            Klikk(s, "sjekkSqlversjonPåBackupfilToolStripMenuItem");
+            // Another program reads the backup file and lets others only read it.
+            using (new FileStream(bak, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                d.Neste(bak);
+                Klikk(s, "sjekkSqlversjonPåBackupfilToolStripMenuItem");
+            }
             Assert.Equal("SQL Server 2008 R2", d.Siste);
             File.Delete(bak);
         }
@@ -176,7 +185,7 @@ namespace Sjekk_programvare.Tests
             Assert.Equal(6, linjer.Length);
             Assert.StartsWith("Bygg AS,", linjer[1]);
             Assert.EndsWith(",.,Bygg AS", linjer[1]);
-            Assert.EndsWith(",., Nils Hansen Bygg AS", linjer[2]);
+            Assert.EndsWith(",.,Nils Hansen Bygg AS", linjer[2]);
             Assert.EndsWith(",Ola,Nordmann", linjer[3]);
             Assert.EndsWith(",Ola Per,Nordmann", linjer[4]);
             Assert.EndsWith(",.,Oslo Kommune", linjer[5]);
@@ -188,6 +197,11 @@ namespace Sjekk_programvare.Tests
             Assert.Equal("5 kontakter er lagt inn i Calvidor Total.", d.Siste);
             f.Close();
             Assert.Equal(2, Sql.Verdi("SELECT COUNT(*) FROM kontakt WHERE navn='Bygg AS'"));
+
+            // An address with a comma is quoted, so the columns after it stay in place.
+            Sql.Verdi("UPDATE kontakt SET adresse=N'Storgata 1, 2. etg' WHERE navn='Ola Nordmann'");
+            Klikk(s, "eksportereKunderTilCSVToolStripMenuItem");
+            Assert.Contains("Ola Nordmann,\"Storgata 1, 2. etg\",0150,Oslo,", File.ReadAllText(fil, System.Text.Encoding.GetEncoding("windows-1252")));
         }
     }
 }

@@ -101,7 +101,7 @@ namespace Sjekk_programvare.Tests
             Klikk(s, "lagreSomVedPdfutskriftToolStripMenuItem");
             Assert.Equal("0", Registry.GetValue(@"HKEY_CURRENT_USER\Software\Qualeria Calvidor PDF Printer", "BypassSaveAs", null));
             Klikk(s, "bareDelerAvVinduVisesToolStripMenuItem");
-            Assert.Equal("1", Registry.GetValue(@"HKEY_CURRENT_USER\SOFTWARE\Microsoft\Avalon.Graphics", "DisableHWAcceleration", null));
+            Assert.Equal(1, Registry.GetValue(@"HKEY_CURRENT_USER\SOFTWARE\Microsoft\Avalon.Graphics", "DisableHWAcceleration", null));
             Klikk(s, "fjernLisensPåDimensjonering12ToolStripMenuItem");
             Assert.Equal("", Registry.GetValue(@"HKEY_CURRENT_USER\Software\VB and VBA Program Settings\Qualeria Tre-Dim\General", "LicenseCode", null));
             Assert.EndsWith("Avinstalleringskode = " + DateTime.Now.ToString("ddMMyy") + "qualeria", d.Siste);

@@ -156,6 +156,12 @@ namespace Sjekk_programvare.Tests
         public void SmartsenterFjernes()
         {
             string datafil = Tekst(s, "datafil_smart");
+            // The log file beside the data file, and app data folders of Smartsenter and of
+            // another program.
+            File.WriteAllText(datafil.Replace("Hbs.mdf", "Hbs_log.LDF"), "");
+            string appdata = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "/Qualeria_as/";
+            Directory.CreateDirectory(appdata + "SmartSenter.exe_Url_test");
+            Directory.CreateDirectory(appdata + "Sjekk_programvare.exe_Url_test");
             Sql.Glemt();
             // The job closes the main window, whose FormClosed ends the application: here that
             // would be the test run.
@@ -164,6 +170,9 @@ namespace Sjekk_programvare.Tests
             Assert.Equal("Ferdig!", d.Siste);
             Assert.False(File.Exists(datafil));
             Assert.True(File.Exists(datafil.Replace("Hbs.mdf", "Hbs_old.mdf")));
+            Assert.True(File.Exists(datafil.Replace("Hbs.mdf", "Hbs_log_old.LDF")));
+            Assert.True(Directory.Exists(appdata + "SmartSenter.exe_Url_test_" + DateTime.Today.ToString("ddMMyyyy")));
+            Assert.True(Directory.Exists(appdata + "Sjekk_programvare.exe_Url_test"));
             Assert.False(Directory.Exists("/Qualeria/Smartsenter"));
             Assert.Null(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Qualeria\Settings", "Server", null));
             Assert.Null(Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Qualeria Calvidor\Install", "InstallPath", null));
