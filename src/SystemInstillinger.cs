@@ -98,8 +98,8 @@ namespace Sjekk_programvare
 
 
     /// <summary>
-    /// Returns an empty string on success and "Ikke funnet" otherwise. The value is never returned.
-    /// Registry values are never stored as bool, so a cast of a present value also fails.
+    /// Returns an empty string when the value exists and "Ikke funnet" otherwise. The value is never
+    /// returned.
     /// </summary>
     public string finn_register_nøkkel_bool(string adresse, string nøkkel)
     {
@@ -107,8 +107,8 @@ namespace Sjekk_programvare
         {
             ////Henter ut nøkkel-verdien i adresse-nøkkelen i registeret. 
 
-            bool verdi = (bool)Registry.GetValue(adresse, nøkkel, "Ikke funnet");
-            return "";
+            bool verdi = Registry.GetValue(adresse, nøkkel, null) != null;
+            return verdi ? "" : "Ikke funnet";
 
         }
         catch (Exception)
@@ -160,10 +160,10 @@ namespace Sjekk_programvare
 
 /// <summary>
 /// Writes only when the path already exists under HKLM, so no new keys are created. adresse is
-/// relative to HKLM for the check, but Registry.SetValue needs a full path that starts with the
-/// hive name. Errors are swallowed.
+/// relative to HKLM; Registry.SetValue is given it with the hive name in front. Returns false
+/// when the key is missing or the write fails.
 /// </summary>
-public void lagre_i_registeret(string adresse, string nøkkel, string verdi)
+public bool lagre_i_registeret(string adresse, string nøkkel, string verdi)
     {
     try
     {
@@ -173,14 +173,14 @@ public void lagre_i_registeret(string adresse, string nøkkel, string verdi)
                 RegistryKey nokkel = Registry.LocalMachine.OpenSubKey(adresse, false);
                 //hvis den eksistere lagres verdien med den kommende nøkkelen.
                 if (nokkel != null)
-                    Registry.SetValue(adresse, nøkkel, verdi);
-          
+                    Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + adresse, nøkkel, verdi);
+                return nokkel != null;
             
     }
         catch (Exception )
     {
         
-        
+        return false;
     }
        
     }
@@ -374,8 +374,7 @@ public void lagre_i_registeret(string adresse, string nøkkel, string verdi)
 
     /// <summary>
     /// OpenRemoteBaseKey with an empty machine name opens the local hive. It returns false if the
-    /// key or value is missing, the kind differs, or the data is null. A missing value makes
-    /// GetValueKind throw instead of returning false.
+    /// key or value is missing, the kind differs, or the data is null.
     /// </summary>
     public bool GetRegistryValue<T>(RegistryHive hive, string key, string value, RegistryValueKind kind, out T data)
     {
@@ -388,7 +387,7 @@ public void lagre_i_registeret(string adresse, string nøkkel, string verdi)
             {
                 using (var subKey = root.OpenSubKey(key, RegistryKeyPermissionCheck.ReadSubTree))
                 {
-                    if (subKey != null)
+                    if (subKey != null && subKey.GetValue(value) != null)
                     {
                         var kindSubKey = subKey.GetValueKind(value);
                         if (kindSubKey == kind)
