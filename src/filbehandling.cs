@@ -299,91 +299,91 @@ namespace Sjekk_programvare
 
         public void Compress(string filePath, string zipPath)
         {
-            FileStream sourceFile = File.OpenRead(filePath);
-            FileStream destinationFile = File.Create(zipPath);
-
-            // The whole source file is read into a single buffer, so memory use equals the file
-            // size. One Read call is assumed to fill it.
-            byte[] buffer = new byte[sourceFile.Length];
-
-            GZipStream compressionStream = null;
-
-            try
+            using (FileStream sourceFile = File.OpenRead(filePath))
+            using (FileStream destinationFile = File.Create(zipPath))
             {
-                sourceFile.Read(buffer, 0, buffer.Length);
 
-                // Closing the GZipStream writes the gzip trailer. It must close before
-                // destinationFile, or the output is truncated.
-                compressionStream = new GZipStream(destinationFile,
-                    CompressionMode.Compress);
+                // The whole source file is read into a single buffer, so memory use equals the file
+                // size. One Read call is assumed to fill it.
+                byte[] buffer = new byte[sourceFile.Length];
 
-                compressionStream.Write(buffer, 0, buffer.Length);
-            }
-            catch
-            {
-                throw;
-            }
-            finally
-            {
-                // If an open call fails, the exception comes before try, so nothing here runs and
-                // the source stream is left open. compressionStream is still null when the buffer
-                // read throws, so this Close then throws NullReferenceException.
-                compressionStream.Close();
-                sourceFile.Close();
-                destinationFile.Close();
+                GZipStream compressionStream = null;
+
+                try
+                {
+                    sourceFile.Read(buffer, 0, buffer.Length);
+
+                    // Closing the GZipStream writes the gzip trailer. It must close before
+                    // destinationFile, or the output is truncated.
+                    compressionStream = new GZipStream(destinationFile,
+                        CompressionMode.Compress);
+
+                    compressionStream.Write(buffer, 0, buffer.Length);
+                }
+                catch
+                {
+                    throw;
+                }
+                finally
+                {
+                    // compressionStream is still null when the buffer read throws, so the read's
+                    // error is the one that reaches the caller. The using blocks close both files
+                    // also when an open call fails.
+                    if (compressionStream != null)
+                        compressionStream.Close();
+                    sourceFile.Close();
+                    destinationFile.Close();
+                }
             }
         }
 
         //Decompress File
         public void Decompress(string zipPath, string filePath)
         {
-            FileStream zipFile = File.OpenRead(zipPath);
-
-            // Removing the file name by Replace takes out every occurrence of that text in the
-            // path. For "C:\data\data" it gives "C:\\".
-            string folder = filePath.Replace(Path.GetFileName(filePath), "");
-
-            if (!Directory.Exists(folder))
-                Directory.CreateDirectory(folder);
-
-            FileStream destinationFile = File.Create(filePath);
-
-            GZipStream decompressionStream = null;
-
-            // The buffer is sized by the compressed length and only used as a chunk size. The
-            // output can be larger, and the loop handles that.
-            byte[] buffer = new byte[zipFile.Length];
-
-            try
+            using (FileStream zipFile = File.OpenRead(zipPath))
             {
-                // leaveOpen is true, so zipFile must still be closed on its own in finally.
-                decompressionStream = new GZipStream(zipFile, CompressionMode.Decompress, true);
 
-                int totalBytesRead;
-                while ((totalBytesRead = decompressionStream.Read(buffer, 0, buffer.Length)) > 0)
+                string folder = Path.GetDirectoryName(filePath);
+
+                if (!Directory.Exists(folder))
+                    Directory.CreateDirectory(folder);
+
+                FileStream destinationFile = File.Create(filePath);
+
+                GZipStream decompressionStream = null;
+
+                // The buffer is sized by the compressed length and only used as a chunk size. The
+                // output can be larger, and the loop handles that.
+                byte[] buffer = new byte[zipFile.Length];
+
+                try
                 {
-                    destinationFile.Write(buffer, 0, totalBytesRead);
-                }
+                    // leaveOpen is true, so zipFile must still be closed on its own in finally.
+                    decompressionStream = new GZipStream(zipFile, CompressionMode.Decompress, true);
 
-            }
-            catch
-            {
-                throw;
-            }
-            finally
-            {
-                zipFile.Close();
-                destinationFile.Close();
-                decompressionStream.Close();
+                    int totalBytesRead;
+                    while ((totalBytesRead = decompressionStream.Read(buffer, 0, buffer.Length)) > 0)
+                    {
+                        destinationFile.Write(buffer, 0, totalBytesRead);
+                    }
+
+                }
+                catch
+                {
+                    throw;
+                }
+                finally
+                {
+                    zipFile.Close();
+                    destinationFile.Close();
+                    decompressionStream.Close();
+                }
             }
         }
 
-        public void sjekk_framework()
+        /// <summary>Adds the installed .NET Framework versions to the given form's list.</summary>
+        public void sjekk_framework(Systemsjekk fr)
         {
-            // The versions are added to a new Systemsjekk instance created here, not to a form
-            // that is already open.
-            Systemsjekk fr = new Systemsjekk();
-
             const string subkey = @"SOFTWARE\Microsoft\NET Framework Setup\NDP";
             List<string> anted_install_framework = new List<string>();
 
@@ -514,9 +514,8 @@ namespace Sjekk_programvare
             {
                 DirectoryInfo dirInfo = new DirectoryInfo(dirpath);
 
-                // This is an equality test, not a flag test. A folder with ReadOnly plus any other
-                // attribute, such as Directory, is not reported as read-only.
-                if (dirInfo.Attributes == FileAttributes.ReadOnly)
+                // A flag test, since a folder's attributes always include Directory.
+                if ((dirInfo.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
                 {
                     return true;
                 }
@@ -527,21 +526,24 @@ namespace Sjekk_programvare
         public bool IsPortOpen(int port)
 
         {
-            // "Open" here means no active TCP connection uses this port locally.
+            // "Open" here means no active TCP connection or listener uses this port locally.
             bool isOpen = true;
             IPGlobalProperties ipGlobalProperties = IPGlobalProperties.GetIPGlobalProperties();
             TcpConnectionInformation[] tcpP = ipGlobalProperties.GetActiveTcpConnections();
 
             foreach (TcpConnectionInformation tcpi in tcpP)
             {
-                // Only active TCP connections are checked. A port that is just listening is not
-                // counted, so it is still reported as open.
                 if (tcpi.LocalEndPoint.Port == port)
                 {
                     isOpen = false;
                     break;
                 }
 
+            }
+            foreach (System.Net.IPEndPoint lytter in ipGlobalProperties.GetActiveTcpListeners())
+            {
+                if (lytter.Port == port)
+                    isOpen = false;
             }
 
             return isOpen;
@@ -553,10 +555,12 @@ namespace Sjekk_programvare
         {
             try
             {
-                // The only test is whether the ACL can be read. An UnauthorizedAccessException is
-                // taken to mean write-protected. Other exceptions, such as a missing folder, reach
-                // the caller.
+                // Writing is tried with a file that deletes itself on close. An
+                // UnauthorizedAccessException, from reading the ACL or from the write, is taken to
+                // mean write-protected. Other exceptions, such as a missing folder, reach the
+                // caller.
                 DirectorySecurity d = System.IO.Directory.GetAccessControl(mappe);
+                using (File.Create(Path.Combine(mappe, Path.GetRandomFileName()), 1, FileOptions.DeleteOnClose)) { }
                 return "Er ikke skrivebeskyttet";
             }
 
