@@ -46,17 +46,21 @@ namespace Sjekk_programvare
                         {
                             sql = "delete * from kunde";
                             System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql);
-                            cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr);
-                            cmd.Connection.Open();
-                            cmd.ExecuteNonQuery();
+                            using (cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr))
+                            {
+                                cmd.Connection.Open();
+                                cmd.ExecuteNonQuery();
+                            }
                         }
                         if (slette_vareregister.Checked == true)
                         {
                             sql = "delete * from vare";
                             System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql);
-                            cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr);
-                            cmd.Connection.Open();
-                            cmd.ExecuteNonQuery();
+                            using (cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr))
+                            {
+                                cmd.Connection.Open();
+                                cmd.ExecuteNonQuery();
+                            }
                         }
                         if (slett_logo.Checked == true)
                         {
@@ -64,25 +68,31 @@ namespace Sjekk_programvare
                             // those rows.
                             sql = "update bedrift set Logo=''";
                             System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql);
-                            cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr);
-                            cmd.Connection.Open();
-                            cmd.ExecuteNonQuery();
+                            using (cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr))
+                            {
+                                cmd.Connection.Open();
+                                cmd.ExecuteNonQuery();
+                            }
                         }
                         if (slette_fakturaer.Checked == true)
                         {
                             sql = "delete * from faktura";
                             System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql);
-                            cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr);
-                            cmd.Connection.Open();
-                            cmd.ExecuteNonQuery();
+                            using (cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr))
+                            {
+                                cmd.Connection.Open();
+                                cmd.ExecuteNonQuery();
+                            }
                         }
                         if (slette_fakturaer.Checked == true)
                         {
                             sql = "delete * from post";
                             System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql);
-                            cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr);
-                            cmd.Connection.Open();
-                            cmd.ExecuteNonQuery();
+                            using (cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr))
+                            {
+                                cmd.Connection.Open();
+                                cmd.ExecuteNonQuery();
+                            }
                         }
                         // This block clears faktura and post itself, so numbering is reset on an
                         // empty invoice table even if slette_fakturaer was unchecked afterwards.
@@ -90,14 +100,18 @@ namespace Sjekk_programvare
                         {
                             sql = "delete * from faktura";
                             System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql);
-                            cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr);
-                            cmd.Connection.Open();
-                            cmd.ExecuteNonQuery();
+                            using (cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr))
+                            {
+                                cmd.Connection.Open();
+                                cmd.ExecuteNonQuery();
+                            }
                             sql = "delete * from post";
                             cmd = new System.Data.OleDb.OleDbCommand(sql);
-                            cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr);
-                            cmd.Connection.Open();
-                            cmd.ExecuteNonQuery();
+                            using (cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr))
+                            {
+                                cmd.Connection.Open();
+                                cmd.ExecuteNonQuery();
+                            }
                             // OLE DB binds "?" parameters by position, not by name, so the name
                             // passed to AddWithValue does not matter.
                             sql = "update bedrift set FakturaStart=?";
@@ -106,9 +120,11 @@ namespace Sjekk_programvare
                             // it to the column type. Empty or non-numeric input fails here, and
                             // the message is shown by the catch.
                             cmd.Parameters.AddWithValue("?", fakturanr.Text);
-                            cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr);
-                            cmd.Connection.Open();
-                            cmd.ExecuteNonQuery();
+                            using (cmd.Connection = new System.Data.OleDb.OleDbConnection(connstr))
+                            {
+                                cmd.Connection.Open();
+                                cmd.ExecuteNonQuery();
+                            }
                         }
                         MessageBox.Show("Sletting utført!");
                     }
