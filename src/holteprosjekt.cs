@@ -85,15 +85,21 @@ namespace Sjekk_programvare
                 lb_datafiler_qualeria.Items.Add(f.finn_register_nøkkel_string(hkey + @"\Common", "Datapath") + @"\CManager.mdb");
                 lb_datafiler_qualeria.Items.Add(f.finn_register_nøkkel_string(hkey + @"\Common", "Datapath") + @"\Project.mde");
 
-                // Directory.GetFiles throws if the folder is missing; the exception is not caught
-                // in this method.
-                int antallfiler = Directory.GetFiles(f.finn_register_nøkkel_string(hkey + @"\Common", "Datapath") + @"\Mitt Firma\").Length;
-                if (antallfiler > 0)
-                    lb_datafiler_qualeria.Items.Add(f.finn_register_nøkkel_string(hkey + @"\Common", "Datapath") + @"\Mitt Firma\" + "       (mappe)");
+                // Directory.GetFiles throws if the folder is missing, so a missing folder is
+                // left out.
+                if (Directory.Exists(regnøkkelverdi + @"\Mitt Firma\"))
+                {
+                    int antallfiler = Directory.GetFiles(f.finn_register_nøkkel_string(hkey + @"\Common", "Datapath") + @"\Mitt Firma\").Length;
+                    if (antallfiler > 0)
+                        lb_datafiler_qualeria.Items.Add(f.finn_register_nøkkel_string(hkey + @"\Common", "Datapath") + @"\Mitt Firma\" + "       (mappe)");
+                }
 
-                antallfiler = Directory.GetFiles(f.finn_register_nøkkel_string(hkey + @"\Common", "Datapath") + @"\Dokumenter\").Length;
-                if (antallfiler > 0)
-                    lb_datafiler_qualeria.Items.Add(f.finn_register_nøkkel_string(hkey + @"\Common", "Datapath") + @"\Dokumenter\" + "       (mappe)");
+                if (Directory.Exists(regnøkkelverdi + @"\Dokumenter\"))
+                {
+                    int antallfiler = Directory.GetFiles(f.finn_register_nøkkel_string(hkey + @"\Common", "Datapath") + @"\Dokumenter\").Length;
+                    if (antallfiler > 0)
+                        lb_datafiler_qualeria.Items.Add(f.finn_register_nøkkel_string(hkey + @"\Common", "Datapath") + @"\Dokumenter\" + "       (mappe)");
+                }
             }
 
 
@@ -136,7 +142,7 @@ namespace Sjekk_programvare
             {
                 lb_datafiler_qualeria.Items.Add("");
                 lb_datafiler_qualeria.Items.Add("FAKTURA");
-                lb_datafiler_qualeria.Items.Add(f.finn_register_nøkkel_string(hkey + @"\HGBudget", "Datapath") + @"\HGInvoice.mdb");
+                lb_datafiler_qualeria.Items.Add(f.finn_register_nøkkel_string(hkey + @"\Faktura", "Datapath") + @"\HGInvoice.mdb");
                 
                
             }
@@ -225,7 +231,7 @@ namespace Sjekk_programvare
             }
             else
             {
-                path = path + @"\ProgramFiles";
+                path = path + @"\Program Files\HolteGroup";
             }
 
             datamappe.Text = path;
@@ -476,7 +482,8 @@ namespace Sjekk_programvare
         {
             try
             {
-                // Headers and blank rows are not filtered here, only a missing selection.
+                // Headers, blank rows and folder rows are not filtered here, only a missing
+                // selection; File.Move then fails and the catch shows why.
                 if (lb_datafiler_qualeria.SelectedItem == null)
                     return;
 
@@ -488,8 +495,7 @@ namespace Sjekk_programvare
                 // again when the compacted copy is written.
                 var datafilNy = Path.GetDirectoryName(datafil) + @"\" + Path.GetFileNameWithoutExtension(datafil) + "_orginal" + Path.GetExtension(datafil);
                 // File.Move throws if a "_orginal" file from an earlier run is still there or the
-                // database is open elsewhere; the exception reaches the catch below and is
-                // rethrown.
+                // database is open elsewhere; the catch below shows the message.
                 System.IO.File.Move(datafil, datafilNy);
 
                 JRO.JetEngine compactEngine;
@@ -508,10 +514,10 @@ namespace Sjekk_programvare
                 
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 
-                throw;
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -646,7 +652,7 @@ namespace Sjekk_programvare
                     katalogutenmappe = @"\Anbud\";
                 if (filn.Contains("Budsjett") == true)
                     katalogutenmappe = @"\Budsjett\";
-                if (filn.Contains("Faktura") == true)
+                if (filn.Contains("Faktura") == true || filn.Contains("HGInvoice") == true)
                     katalogutenmappe = @"\Faktura\";
                 if (filn.Contains("Kontroll") == true)
                     katalogutenmappe = @"\Kontroll\";
@@ -863,8 +869,8 @@ namespace Sjekk_programvare
             }
 
             // Windows-1252 keeps Norwegian letters readable when the file is opened in Excel on
-            // Norwegian Windows. Values are written without quotes or escaping, so a comma inside
-            // a value shifts the columns.
+            // Norwegian Windows. A value with a comma or a quote is written in quotes, with its
+            // quotes doubled, so it stays in its column.
             StreamWriter sw = new StreamWriter(filnavn, false, Encoding.GetEncoding("windows-1252"));
                         
 
@@ -879,7 +885,10 @@ namespace Sjekk_programvare
                 {
                     if (!Convert.IsDBNull(dr[i]))
                     {
-                        sw.Write(dr[i].ToString());
+                        string verdi = dr[i].ToString();
+                        if (verdi.Contains(",") || verdi.Contains("\""))
+                            verdi = "\"" + verdi.Replace("\"", "\"\"") + "\"";
+                        sw.Write(verdi);
                     }
                     if (i < iColCount - 1)
                     {

@@ -147,11 +147,18 @@ namespace Sjekk_programvare.Tests
             Klikk(h, "reparer");
             Assert.Equal(File.ReadAllBytes(orginal), File.ReadAllBytes(cmanager));
             Assert.Equal("Datafilen er nå komprimert/reparert.", d.Siste);
+            // A section header is no file: the repair says so and the form stays.
+            filer.SelectedItem = "FELLESFILER";
+            Klikk(h, "reparer");
+            Assert.Contains("FELLESFILER", d.Siste);
 
             d.Neste("/Qualeria/NyttDataområde");
             Klikk(h, "bytt_datamappe");
             Assert.Equal("/Qualeria/NyttDataområde\\Common", Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\HolteGroup\Common", "Datapath", null));
             Assert.Equal("Det nye dataområdet for Qualeria produktene er /Qualeria/NyttDataområde", d.Siste);
+            // The registry view of the new data area, whose folders do not exist yet.
+            Felt<RadioButton>(h, "Registerinnstillinger").Checked = true;
+            Assert.Equal(new[] { "FELLESFILER", "/Qualeria/NyttDataområde\\Common\\CManager.mdb" }, filer.Items.Cast<string>().Take(2));
         }
     }
 }
