@@ -320,8 +320,11 @@ namespace Sjekk_programvare
                 else if (index % 2 == 0) kolonne = Color.WhiteSmoke;  // Hver 2.
                 else kolonne = Color.White;
 
-                g.FillRectangle(new SolidBrush(kolonne), e.Bounds);
-                g.DrawString(skrivebord.Items[e.Index].ToString(), e.Font, new SolidBrush(Color.Black), e.Bounds, StringFormat.GenericDefault);
+                using (SolidBrush bakgrunn = new SolidBrush(kolonne), tekst = new SolidBrush(Color.Black))
+                {
+                    g.FillRectangle(bakgrunn, e.Bounds);
+                    g.DrawString(skrivebord.Items[e.Index].ToString(), e.Font, tekst, e.Bounds, StringFormat.GenericDefault);
+                }
             }
             // The focus rectangle is drawn even when there is no item, so keyboard focus stays
             // visible.
@@ -343,8 +346,11 @@ namespace Sjekk_programvare
                 else if (index % 2 == 0) kolonne = Color.WhiteSmoke;  // Hver 2.
                 else kolonne = Color.White;
 
-                g.FillRectangle(new SolidBrush(kolonne), e.Bounds);
-                g.DrawString(upload.Items[e.Index].ToString(), e.Font, new SolidBrush(Color.Black), e.Bounds, StringFormat.GenericDefault);
+                using (SolidBrush bakgrunn = new SolidBrush(kolonne), tekst = new SolidBrush(Color.Black))
+                {
+                    g.FillRectangle(bakgrunn, e.Bounds);
+                    g.DrawString(upload.Items[e.Index].ToString(), e.Font, tekst, e.Bounds, StringFormat.GenericDefault);
+                }
             }
             e.DrawFocusRectangle();
         }

@@ -34,12 +34,13 @@ namespace Sjekk_programvare
 
         }
         /// <summary>
-        /// Throws if no splash is shown. sf stays set, so a later ShowSplashScreen creates nothing.
+        /// Throws if no splash is shown. Clearing sf lets a later ShowSplashScreen create a new form.
         /// </summary>
         public static void lukk()
         {
             sf.Close();
             sf.Dispose();
+            sf = null;
         }
 
         public static void UpdateStatusText(string Text)

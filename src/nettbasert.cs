@@ -28,7 +28,8 @@ namespace Sjekk_programvare
         public void StartNedlasting(string link)
         { 
             //Start new process
-            Process IE = new Process();
+            using (Process IE = new Process())
+            {
                 try
                 {
                     // Shell execution lets a URL open in the default browser.
@@ -41,6 +42,7 @@ namespace Sjekk_programvare
                     // Failures only show a message.
                     MessageBox.Show(ex.Message);
                 }
+            }
         }
 
 
