@@ -507,7 +507,16 @@ namespace Sjekk_programvare
                 string destination = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + datafilNy;
                 string source = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + datafil;
 
-                compactEngine.CompactDatabase(destination, source);
+                // If the compaction fails, the file gets its old name back before the message.
+                try
+                {
+                    compactEngine.CompactDatabase(destination, source);
+                }
+                catch (Exception)
+                {
+                    System.IO.File.Move(datafilNy, datafil);
+                    throw;
+                }
 
                 MessageBox.Show("Datafilen er nå komprimert/reparert.");
 
