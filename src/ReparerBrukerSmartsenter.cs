@@ -51,43 +51,45 @@ namespace Sjekk_programvare
                     System.Data.SqlClient.SqlCommand myCommand;
                     System.Data.SqlClient.SqlDataReader myReader = null;
                     Brukere.Items.Clear();
-                    cnn2 = new System.Data.SqlClient.SqlConnection();
-                    cnn2.ConnectionString = variabler.connectionStringSmartSenter;
-                    cnn2.Open();
-                    string sqlselect;
-                    sqlselect = "SELECT AUUs_Login FROM AUUs_User where AUUs_Login<>'hbsadmin'";
-                    myCommand = new System.Data.SqlClient.SqlCommand(sqlselect, cnn2);
-                    myReader = myCommand.ExecuteReader();
-                    while (myReader.Read())
+                    using (cnn2 = new System.Data.SqlClient.SqlConnection())
                     {
-                        // With the box unchecked, users that have a stored SID are hidden. This
-                        // check opens an extra connection for every row.
-                        if (Windowsbrukere.Checked == false)
+                        cnn2.ConnectionString = variabler.connectionStringSmartSenter;
+                        cnn2.Open();
+                        string sqlselect;
+                        sqlselect = "SELECT AUUs_Login FROM AUUs_User where AUUs_Login<>'hbsadmin'";
+                        myCommand = new System.Data.SqlClient.SqlCommand(sqlselect, cnn2);
+                        myReader = myCommand.ExecuteReader();
+                        while (myReader.Read())
                         {
-                            if (sjekk_windowsbruker(myReader[0].ToString()) == false)
+                            // With the box unchecked, users that have a stored SID are hidden. This
+                            // check opens an extra connection for every row.
+                            if (Windowsbrukere.Checked == false)
+                            {
+                                if (sjekk_windowsbruker(myReader[0].ToString()) == false)
+                                    Brukere.Items.Add(myReader[0].ToString());
+                            }
+                            else
                                 Brukere.Items.Add(myReader[0].ToString());
                         }
-                        else
-                            Brukere.Items.Add(myReader[0].ToString());
-                    }
-                    myReader.Close();
-                    sqlselect = "SELECT name FROM sys.server_principals WHERE TYPE = 'S' and name<>'hbsadmin' and name <>'sa'";
-                    myCommand = new System.Data.SqlClient.SqlCommand(sqlselect, cnn2);
-                    myReader = myCommand.ExecuteReader();
-                    while (myReader.Read())
-                    {
-                        // FindString matches by prefix, not exact name. A login named "ola"
-                        // removes the first item starting with "ola", for example "olav".
-                        int finn = Brukere.FindString(myReader[0].ToString(), -1);
-                        if (finn != -1)
+                        myReader.Close();
+                        sqlselect = "SELECT name FROM sys.server_principals WHERE TYPE = 'S' and name<>'hbsadmin' and name <>'sa'";
+                        myCommand = new System.Data.SqlClient.SqlCommand(sqlselect, cnn2);
+                        myReader = myCommand.ExecuteReader();
+                        while (myReader.Read())
                         {
-                            // Selecting the item first is what lets SelectedItem name it for
-                            // removal. This also fires Brukere_SelectedIndexChanged.
-                            Brukere.SetSelected(finn, true);
-                            Brukere.Items.Remove(Brukere.SelectedItem);
+                            // FindStringExact matches the whole name (ignoring case, as the server
+                            // does), so a login named "ola" leaves "olav" in the list.
+                            int finn = Brukere.FindStringExact(myReader[0].ToString(), -1);
+                            if (finn != -1)
+                            {
+                                // Selecting the item first is what lets SelectedItem name it for
+                                // removal. This also fires Brukere_SelectedIndexChanged.
+                                Brukere.SetSelected(finn, true);
+                                Brukere.Items.Remove(Brukere.SelectedItem);
+                            }
                         }
+                        myReader.Close();
                     }
-                    myReader.Close();
 
                 }
                 catch (Exception ex)
@@ -119,14 +121,16 @@ namespace Sjekk_programvare
                     // In this branch both boxes hold the new user name, not a password.
                     if (passord1.Text == passord2.Text)
                     {//kopierer alle data en windowsbruker har til den nye programbrukeren
-                        // The application row is renamed to the text from passord1. The login
-                        // created below still uses the old name, and its password is empty.
+                        // The application row is renamed to the text from passord1, and the login
+                        // is created under that new name with a random password shown to the user.
                         windowsbruker_til_programbruker(gammelt, passord1.Text);
+                        string nyttpassord = Guid.NewGuid().ToString("N").Substring(0, 12);
                         //legger inn brukeren på sql serveren som en programbruker
-                        sqlutility.lag_bruker_instance(gammelt, "", connstring);
+                        sqlutility.lag_bruker_instance(passord1.Text, nyttpassord, connstring);
                         //kobler den til databasen
-                        sqlutility.kobler_login_til_database(variabler.smartsenter_databasenavn, gammelt);
-                        sqlutility.kobler_login_til_database("HBSPBSK", gammelt);
+                        sqlutility.kobler_login_til_database(variabler.smartsenter_databasenavn, passord1.Text);
+                        sqlutility.kobler_login_til_database("HBSPBSK", passord1.Text);
+                        MessageBox.Show("Passordet til " + passord1.Text + " er: " + nyttpassord);
                         
                     }
                     else
@@ -171,18 +175,19 @@ namespace Sjekk_programvare
                 System.Data.SqlClient.SqlConnection cnn2;
                 System.Data.SqlClient.SqlCommand myCommand;
                 System.Data.SqlClient.SqlDataReader myReader = null;
-                cnn2 = new System.Data.SqlClient.SqlConnection();
-
-                cnn2.ConnectionString = variabler.connectionStringSmartSenter;
-                cnn2.Open();
-                string sqlselect;
-                // tilbakestiller AUUs_SID slik at en windowsbruker gjøres om til en vanlig programbruker
-                sqlselect = "Update [AUUs_User] set AUUs_Login=@nytt, AUUs_SID=null " + "where AUUs_Login =@gammelt";
-                myCommand = new System.Data.SqlClient.SqlCommand(sqlselect, cnn2);
-                myCommand.Parameters.AddWithValue("@nytt", nytt);
-                myCommand.Parameters.AddWithValue("@gammelt", gammelt);
-                myReader = myCommand.ExecuteReader();
-                myReader.Close();
+                using (cnn2 = new System.Data.SqlClient.SqlConnection())
+                {
+                    cnn2.ConnectionString = variabler.connectionStringSmartSenter;
+                    cnn2.Open();
+                    string sqlselect;
+                    // tilbakestiller AUUs_SID slik at en windowsbruker gjøres om til en vanlig programbruker
+                    sqlselect = "Update [AUUs_User] set AUUs_Login=@nytt, AUUs_SID=null " + "where AUUs_Login =@gammelt";
+                    myCommand = new System.Data.SqlClient.SqlCommand(sqlselect, cnn2);
+                    myCommand.Parameters.AddWithValue("@nytt", nytt);
+                    myCommand.Parameters.AddWithValue("@gammelt", gammelt);
+                    myReader = myCommand.ExecuteReader();
+                    myReader.Close();
+                }
                 MessageBox.Show(gammelt + " er nå gjort om til programbruker ved navn " + nytt);
             }
             catch (Exception)

@@ -83,12 +83,18 @@ namespace Sjekk_programvare
                 SqlDataAdapter adapter = new SqlDataAdapter(sqlCommand, sqlconnect);
                 DataSet set = new DataSet();
                 // Fill leaves an already open connection open, so the explicit Close below is what
-                // releases it.
+                // releases it, also when Fill throws.
                 sqlconnect.Open();
-                // The DataSet table is named after the selected table so that DataMember below can
-                // pick it out of the set.
-                adapter.Fill(set, tableName);
-                sqlconnect.Close();
+                try
+                {
+                    // The DataSet table is named after the selected table so that DataMember below
+                    // can pick it out of the set.
+                    adapter.Fill(set, tableName);
+                }
+                finally
+                {
+                    sqlconnect.Close();
+                }
 
                 dataGridView1.DataSource = set;               
                 dataGridView1.DataMember = tableName;
@@ -137,23 +143,24 @@ namespace Sjekk_programvare
                     // The list is cleared before connecting, so a failed connection leaves it
                     // empty rather than holding the other program's tables.
                     cb_tabeller.Items.Clear();
-                    SqlConnection Sqlcon = new SqlConnection();
-
-                    Sqlcon.ConnectionString = Bst.Connectionstring_bst();
-                    Sqlcon.Open();
-                    // The three-part name reads the bs2002 catalog whatever database the
-                    // connection string names.
-                    string Sqlkomando = "SELECT * FROM bs2002.sys.Tables";
-
-                    SqlCommand Command = new SqlCommand(Sqlkomando, Sqlcon);
-                    reader = Command.ExecuteReader();
-                    while (reader.Read())
+                    using (SqlConnection Sqlcon = new SqlConnection())
                     {
-                        // Column 0 of sys.tables is the table name.
-                        cb_tabeller.Items.Add(reader[0].ToString());
+                        Sqlcon.ConnectionString = Bst.Connectionstring_bst();
+                        Sqlcon.Open();
+                        // The three-part name reads the bs2002 catalog whatever database the
+                        // connection string names.
+                        string Sqlkomando = "SELECT * FROM bs2002.sys.Tables";
+
+                        SqlCommand Command = new SqlCommand(Sqlkomando, Sqlcon);
+                        reader = Command.ExecuteReader();
+                        while (reader.Read())
+                        {
+                            // Column 0 of sys.tables is the table name.
+                            cb_tabeller.Items.Add(reader[0].ToString());
+                        }
+                        reader.Close();
+                        Sqlcon.Close();
                     }
-                    reader.Close();
-                    Sqlcon.Close();
                 }
                 catch (Exception)
                 {
@@ -174,23 +181,25 @@ namespace Sjekk_programvare
                 {
                     SqlDataReader reader = null;
                     cb_tabeller.Items.Clear();
-                    SqlConnection Sqlcon = new SqlConnection();
-
-                    Sqlcon.ConnectionString = Smit.Connectionstring_smartsenter();
-                    Sqlcon.Open();
-                    string Sqlkomando = "SELECT * FROM hbs.sys.Tables";
-
-                    SqlCommand Command = new SqlCommand(Sqlkomando, Sqlcon);
-                    reader = Command.ExecuteReader();
-                    while (reader.Read())
+                    using (SqlConnection Sqlcon = new SqlConnection())
                     {
-                        cb_tabeller.Items.Add(reader[0].ToString());
+                        Sqlcon.ConnectionString = Smit.Connectionstring_smartsenter();
+                        Sqlcon.Open();
+                        string Sqlkomando = "SELECT * FROM hbs.sys.Tables";
+
+                        SqlCommand Command = new SqlCommand(Sqlkomando, Sqlcon);
+                        reader = Command.ExecuteReader();
+                        while (reader.Read())
+                        {
+                            cb_tabeller.Items.Add(reader[0].ToString());
+                        }
+                        reader.Close();
+                        Sqlcon.Close();
                     }
-                    reader.Close();
-                    Sqlcon.Close();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
         }

@@ -72,17 +72,18 @@ namespace Sjekk_programvare
             try
             {
                 
-                SqlConnection sqlCon = new SqlConnection(tilkobling);
-                
-                SqlCommand sqlCmd = new SqlCommand(sql, sqlCon);
-                sqlCmd.Parameters.AddWithValue("@verdi", (object)verdi ?? "");
-                sqlCon.Open();
-                using (SqlDataReader sqlReader = sqlCmd.ExecuteReader())
+                using (SqlConnection sqlCon = new SqlConnection(tilkobling))
                 {
-                    while (sqlReader.Read())
+                    SqlCommand sqlCmd = new SqlCommand(sql, sqlCon);
+                    sqlCmd.Parameters.AddWithValue("@verdi", (object)verdi ?? "");
+                    sqlCon.Open();
+                    using (SqlDataReader sqlReader = sqlCmd.ExecuteReader())
                     {
-                        // The last matching row wins. ToString turns DBNull into an empty string.
-                        samling = (sqlReader[0].ToString());
+                        while (sqlReader.Read())
+                        {
+                            // The last matching row wins. ToString turns DBNull into an empty string.
+                            samling = (sqlReader[0].ToString());
+                        }
                     }
                 }
 
@@ -122,7 +123,9 @@ namespace Sjekk_programvare
             {
                 FileInfo fc = new FileInfo(filnavn);
                 //open a text file here
-                String sql = fc.OpenText().ReadToEnd();
+                String sql;
+                using (StreamReader sr = fc.OpenText())
+                    sql = sr.ReadToEnd();
                
                 // Initer tilkobling til Smo
                 SqlConnection sc = new SqlConnection(databasetilkobling);
@@ -555,6 +558,10 @@ namespace Sjekk_programvare
 
                     throw;
                 }
+                finally
+                {
+                    conn.Close();
+                }
             }
             return result;
 
@@ -706,11 +713,10 @@ namespace Sjekk_programvare
                 foreach (System.Management.ManagementObject wmiObj in wmi.GetInstances())
                 {
 
-                    // SqlServiceType 1 is the database engine service. ServiceName is compared to
-                    // the bare instance name, so it only matches named instances whose service
-                    // carries that name.
+                    // SqlServiceType 1 is the database engine service. A named instance's service
+                    // is called MSSQL$ followed by the instance name, for example MSSQL$SQLEXPRESS.
                     if ((uint)wmiObj.GetPropertyValue("SqlServiceType") == 1)
-                        if ((string)wmiObj.GetPropertyValue("ServiceName") == sqlinstansnavn)
+                        if ((string)wmiObj.GetPropertyValue("ServiceName") == "MSSQL$" + sqlinstansnavn)
                         {
                             wmiObj.Get();
                             // Any state other than 1 (stopped) gets a stop first, so a running

@@ -43,23 +43,24 @@ namespace Sjekk_programvare
                 {
                     SqlDataReader sqlReader = null;
                     sqlbrukere.Items.Clear();
-                    SqlConnection sqlConn = new SqlConnection();
-
-                    // This call may first show the SQL login dialog when the stored connection
-                    // fails.
-                    sqlConn.ConnectionString = Smartsenter.Connectionstring_smartsenter();
-                    sqlConn.Open();
-
-                    string sql = "SELECT AUUs_Login FROM AUUs_User";
-                    SqlCommand sqlCommand = new SqlCommand(sql, sqlConn);
-                    sqlReader = sqlCommand.ExecuteReader();
-                    while (sqlReader.Read())
+                    using (SqlConnection sqlConn = new SqlConnection())
                     {
-                        // The same hbsadmin filter as finn_smartsenter_brukernavn, so that login
-                        // can never be picked for renaming.
-                        if (!sqlReader[0].ToString().Contains("hbsadmin")) sqlbrukere.Items.Add(sqlReader[0].ToString());
+                        // This call may first show the SQL login dialog when the stored connection
+                        // fails.
+                        sqlConn.ConnectionString = Smartsenter.Connectionstring_smartsenter();
+                        sqlConn.Open();
+
+                        string sql = "SELECT AUUs_Login FROM AUUs_User";
+                        SqlCommand sqlCommand = new SqlCommand(sql, sqlConn);
+                        sqlReader = sqlCommand.ExecuteReader();
+                        while (sqlReader.Read())
+                        {
+                            // The same hbsadmin filter as finn_smartsenter_brukernavn, so that login
+                            // can never be picked for renaming.
+                            if (!sqlReader[0].ToString().Contains("hbsadmin")) sqlbrukere.Items.Add(sqlReader[0].ToString());
+                        }
+                        sqlReader.Close();
                     }
-                    sqlReader.Close();
 
                 }
                 catch (Exception exc)
@@ -228,32 +229,34 @@ namespace Sjekk_programvare
                    try
                    {                     
                        string SQLtxt = "UPDATE AUUs_User SET AUUs_Login=@navn WHERE AUUs_Login=@gammeltnavn";
-                       SqlConnection objConn = new SqlConnection(Smartsenter.Connectionstring_smartsenter());
-                       SqlCommand objCmd = new SqlCommand();
+                       using (SqlConnection objConn = new SqlConnection(Smartsenter.Connectionstring_smartsenter()))
+                       {
+                           SqlCommand objCmd = new SqlCommand();
 
-                       objCmd.Connection = objConn;
-                       objCmd.CommandType = CommandType.Text;
-                       objCmd.CommandText = SQLtxt;
+                           objCmd.Connection = objConn;
+                           objCmd.CommandType = CommandType.Text;
+                           objCmd.CommandText = SQLtxt;
                        
-                       SqlParameter param1;
-                       // For a VarChar parameter with Size 50, text beyond 50 characters is cut
-                       // before it is sent.
-                       param1 = new SqlParameter("@navn", System.Data.SqlDbType.VarChar, 50);
+                           SqlParameter param1;
+                           // For a VarChar parameter with Size 50, text beyond 50 characters is cut
+                           // before it is sent.
+                           param1 = new SqlParameter("@navn", System.Data.SqlDbType.VarChar, 50);
 
 
-                       objCmd.Parameters.Clear();
+                           objCmd.Parameters.Clear();
                        
-                       param1.Value = NyttNavn.Text;
-                       objCmd.Parameters.Add(param1);
-                       // ListBox.Text is the selected item's text. AddWithValue sends it as
-                       // nvarchar.
-                       objCmd.Parameters.AddWithValue("@gammeltnavn", sqlbrukere.Text);
+                           param1.Value = NyttNavn.Text;
+                           objCmd.Parameters.Add(param1);
+                           // ListBox.Text is the selected item's text. AddWithValue sends it as
+                           // nvarchar.
+                           objCmd.Parameters.AddWithValue("@gammeltnavn", sqlbrukere.Text);
 
-                       objConn.Open();
-                       // The number of rows changed is not checked, so a name that matched no row
-                       // still gets the reminder below.
-                       int rowAffected = objCmd.ExecuteNonQuery();
-                       objConn.Close();
+                           objConn.Open();
+                           // The number of rows changed is not checked, so a name that matched no row
+                           // still gets the reminder below.
+                           int rowAffected = objCmd.ExecuteNonQuery();
+                           objConn.Close();
+                       }
                        
                        System.Windows.Forms.MessageBox.Show("Husk å kjør en reparasjon av databasen etterpå.");
                        // Opens database administration so the repair named in the message can be

@@ -77,9 +77,9 @@ namespace Sjekk_programvare
                    table.Rows[i]["InstanceName"].ToString());
             }
 
-            // Binding to the array fills the list of found instances shown under the preset server
-            // text.
-            this.instancer.DataSource = valueItems;
+            // Adding the found instances fills the list shown under the preset server text, which
+            // stays as it is (binding a data source would select the first instance instead).
+            this.instancer.Items.AddRange(valueItems);
         }
 
         /// <summary>
@@ -91,15 +91,15 @@ namespace Sjekk_programvare
             {
                 SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
                 builder.DataSource = this.instancer.Text;
-                // This uses whatever database name is currently in the box, so the query runs in
-                // that database if the server accepts it.
-                builder.InitialCatalog = this.databasenavn.Text;
+                // The list comes from master, which every server has, and not from the database
+                // named in the box, which the chosen server may lack.
+                builder.InitialCatalog = "master";
                 builder.UserID = this.brukernavn.Text;
                 builder.Password = this.passord.Text;
                 string connStr = builder.ConnectionString;
 
                 // The list is cleared before connecting, so a failed login or query leaves it
-                // empty and the catch block adds nothing.
+                // empty and the catch block shows why.
                 databasenavn.Items.Clear();
                 using (SqlConnection conn = new SqlConnection(connStr))
                 {
@@ -109,18 +109,18 @@ namespace Sjekk_programvare
                     {
                         while (reader.Read())
                         {
-                            // Contains, not equality, so any database whose name includes master,
-                            // model, msdb or tempdb is also left out of the list.
-                            if(!((IDataRecord)reader)[0].ToString().Contains("master") && !((IDataRecord)reader)[0].ToString().Contains("model") && !((IDataRecord)reader)[0].ToString().Contains("msdb")
-                                && !((IDataRecord)reader)[0].ToString().Contains("tempdb"))
+                            // Only the system databases themselves are left out; a database whose
+                            // name merely includes master, model, msdb or tempdb stays in the list.
+                            if(((IDataRecord)reader)[0].ToString() != "master" && ((IDataRecord)reader)[0].ToString() != "model" && ((IDataRecord)reader)[0].ToString() != "msdb"
+                                && ((IDataRecord)reader)[0].ToString() != "tempdb")
                                 databasenavn.Items.Add(((IDataRecord)reader)[0].ToString());
                         }
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageBox.Show(ex.Message);
             }
         }
         #region AVBRYT

@@ -60,6 +60,13 @@ namespace Sjekk_programvare.Tests
             Assert.Equal("ok", Tekst(s, "ifc"));
             Assert.Equal(new[] { "ola", "kari", "per" }, Felt<ComboBox>(s, "brukere").Items.Cast<string>());
             Assert.Empty(d.Meldinger);
+
+            // The IFC check's look-up gives its session back.
+            Sql.Glemt();
+            object økter = Sql.Verdi("SELECT COUNT(*) FROM master..sysprocesses WHERE dbid = db_id('hbs')");
+            new smartsenter().sjekk_ifc();
+            Sql.Glemt();
+            Assert.Equal(økter, Sql.Verdi("SELECT COUNT(*) FROM master..sysprocesses WHERE dbid = db_id('hbs')"));
         }
 
         [Fact]
@@ -78,6 +85,8 @@ namespace Sjekk_programvare.Tests
             Felt<ComboBox>(l, "instancer").Text = "127.0.0.1\\SMARTSENTER";
             Felt<TextBox>(l, "brukernavn").Text = "sa";
             Felt<TextBox>(l, "passord").Text = "SECONDARY_SA_PASSWORD";
+            // A database picked on another server is still in the box.
+            Felt<ComboBox>(l, "databasenavn").Text = "hbs_kopi";
             Kall(l, "oppdater_Click");
             Assert.Equal(new[] { "bs2002", "hbs", "HBSPBSK" }, Felt<ComboBox>(l, "databasenavn").Items.Cast<string>());
             Felt<ComboBox>(l, "databasenavn").Text = "hbs";
@@ -103,12 +112,14 @@ namespace Sjekk_programvare.Tests
         [Fact]
         public void BrukerUtenLoginRepareres()
         {
+            // perla has no login, though her name begins with per's.
+            Sql.Verdi("UPDATE AUUs_User SET AUUs_Login = N'perla' WHERE AUUs_Login = N'ola'", Sql.Hbs);
             Klikk(s, "reparereBrukereToolStripMenuItem");
             ReparerBrukerSmartsenter f = Application.OpenForms.OfType<ReparerBrukerSmartsenter>().Single();
             ListBox brukere = Felt<ListBox>(f, "Brukere");
             // per has a login and kari is a Windows user; removing per from the list fails on
             // Mono, whose ListBox.GetItemText(null) throws where .NET gives "".
-            Assert.Equal("ola", brukere.Items[0]);
+            Assert.Equal("perla", brukere.Items[0]);
             Assert.DoesNotContain("kari", brukere.Items.Cast<string>());
             brukere.SelectedIndex = 0;
             Felt<TextBox>(f, "passord1").Text = "hemmelig";
@@ -116,7 +127,25 @@ namespace Sjekk_programvare.Tests
             Klikk(f, "reparer");
             Assert.Equal("Bruker er nå lagt inn.", d.Siste);
             f.Close();
-            Assert.True(KanLoggeInn("ola", "hemmelig"));
+            Assert.True(KanLoggeInn("perla", "hemmelig"));
+        }
+
+        [Fact]
+        public void WindowsbrukerBlirProgrambruker()
+        {
+            Klikk(s, "reparereBrukereToolStripMenuItem");
+            ReparerBrukerSmartsenter f = Application.OpenForms.OfType<ReparerBrukerSmartsenter>().Single();
+            Felt<CheckBox>(f, "Windowsbrukere").Checked = true;
+            Felt<ListBox>(f, "Brukere").SelectedItem = "kari";
+            Assert.Equal("Bekreft brukernavn", Tekst(f, "label5"));
+            Felt<TextBox>(f, "passord1").Text = "kari.nordmann";
+            Felt<TextBox>(f, "passord2").Text = "kari.nordmann";
+            Klikk(f, "reparer");
+            f.Close();
+            // The login has the new name and the password the last message gives.
+            string passord = d.Siste.Substring(d.Siste.LastIndexOf(' ') + 1);
+            Assert.True(KanLoggeInn("kari.nordmann", passord));
+            Assert.False(KanLoggeInn("kari.nordmann", ""));
         }
 
         [Fact]
