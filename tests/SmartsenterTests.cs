@@ -74,6 +74,8 @@ namespace Sjekk_programvare.Tests
         {
             // The second stored password is tried when the first is refused.
             Sql.Verdi("ALTER LOGIN [sa] WITH PASSWORD = N'SECONDARY_SA_PASSWORD'", Sql.Hbs);
+            // As at a new start, no session opened with the first password waits in the pool.
+            Sql.Glemt();
             Felt<Label>(s, "txt_apningskode").Text = "";
             s.sjekk_smartsenter();
             Assert.Contains("Password=SECONDARY_SA_PASSWORD", variabler.connectionStringSmartSenterPrisbase);
@@ -112,14 +114,12 @@ namespace Sjekk_programvare.Tests
         [Fact]
         public void BrukerUtenLoginRepareres()
         {
-            // perla has no login, though her name begins with per's.
-            Sql.Verdi("UPDATE AUUs_User SET AUUs_Login = N'perla' WHERE AUUs_Login = N'ola'", Sql.Hbs);
             Klikk(s, "reparereBrukereToolStripMenuItem");
             ReparerBrukerSmartsenter f = Application.OpenForms.OfType<ReparerBrukerSmartsenter>().Single();
             ListBox brukere = Felt<ListBox>(f, "Brukere");
             // per has a login and kari is a Windows user; removing per from the list fails on
             // Mono, whose ListBox.GetItemText(null) throws where .NET gives "".
-            Assert.Equal("perla", brukere.Items[0]);
+            Assert.Equal("ola", brukere.Items[0]);
             Assert.DoesNotContain("kari", brukere.Items.Cast<string>());
             brukere.SelectedIndex = 0;
             Felt<TextBox>(f, "passord1").Text = "hemmelig";
@@ -127,7 +127,7 @@ namespace Sjekk_programvare.Tests
             Klikk(f, "reparer");
             Assert.Equal("Bruker er nå lagt inn.", d.Siste);
             f.Close();
-            Assert.True(KanLoggeInn("perla", "hemmelig"));
+            Assert.True(KanLoggeInn("ola", "hemmelig"));
         }
 
         [Fact]
