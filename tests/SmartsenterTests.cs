@@ -60,6 +60,13 @@ namespace Sjekk_programvare.Tests
             Assert.Equal("ok", Tekst(s, "ifc"));
             Assert.Equal(new[] { "ola", "kari", "per" }, Felt<ComboBox>(s, "brukere").Items.Cast<string>());
             Assert.Empty(d.Meldinger);
+
+            // The IFC check's look-up gives its session back.
+            Sql.Glemt();
+            object økter = Sql.Verdi("SELECT COUNT(*) FROM master..sysprocesses WHERE dbid = db_id('hbs')");
+            new smartsenter().sjekk_ifc();
+            Sql.Glemt();
+            Assert.Equal(økter, Sql.Verdi("SELECT COUNT(*) FROM master..sysprocesses WHERE dbid = db_id('hbs')"));
         }
 
         [Fact]
@@ -67,6 +74,8 @@ namespace Sjekk_programvare.Tests
         {
             // The second stored password is tried when the first is refused.
             Sql.Verdi("ALTER LOGIN [sa] WITH PASSWORD = N'SECONDARY_SA_PASSWORD'", Sql.Hbs);
+            // As at a new start, no session opened with the first password waits in the pool.
+            Sql.Glemt();
             Felt<Label>(s, "txt_apningskode").Text = "";
             s.sjekk_smartsenter();
             Assert.Contains("Password=SECONDARY_SA_PASSWORD", variabler.connectionStringSmartSenterPrisbase);
@@ -78,6 +87,8 @@ namespace Sjekk_programvare.Tests
             Felt<ComboBox>(l, "instancer").Text = "127.0.0.1\\SMARTSENTER";
             Felt<TextBox>(l, "brukernavn").Text = "sa";
             Felt<TextBox>(l, "passord").Text = "SECONDARY_SA_PASSWORD";
+            // A database picked on another server is still in the box.
+            Felt<ComboBox>(l, "databasenavn").Text = "hbs_kopi";
             Kall(l, "oppdater_Click");
             Assert.Equal(new[] { "bs2002", "hbs", "HBSPBSK" }, Felt<ComboBox>(l, "databasenavn").Items.Cast<string>());
             Felt<ComboBox>(l, "databasenavn").Text = "hbs";
@@ -117,6 +128,24 @@ namespace Sjekk_programvare.Tests
             Assert.Equal("Bruker er nå lagt inn.", d.Siste);
             f.Close();
             Assert.True(KanLoggeInn("ola", "hemmelig"));
+        }
+
+        [Fact]
+        public void WindowsbrukerBlirProgrambruker()
+        {
+            Klikk(s, "reparereBrukereToolStripMenuItem");
+            ReparerBrukerSmartsenter f = Application.OpenForms.OfType<ReparerBrukerSmartsenter>().Single();
+            Felt<CheckBox>(f, "Windowsbrukere").Checked = true;
+            Felt<ListBox>(f, "Brukere").SelectedItem = "kari";
+            Assert.Equal("Bekreft brukernavn", Tekst(f, "label5"));
+            Felt<TextBox>(f, "passord1").Text = "kari.nordmann";
+            Felt<TextBox>(f, "passord2").Text = "kari.nordmann";
+            Klikk(f, "reparer");
+            f.Close();
+            // The login has the new name and the password the last message gives.
+            string passord = d.Siste.Substring(d.Siste.LastIndexOf(' ') + 1);
+            Assert.True(KanLoggeInn("kari.nordmann", passord));
+            Assert.False(KanLoggeInn("kari.nordmann", ""));
         }
 
         [Fact]
