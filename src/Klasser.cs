@@ -546,9 +546,9 @@ namespace Sjekk_programvare
                 // The instance name after the backslash picks the registry key; without a
                 // backslash sqlinstance[1] throws and the catch returns "".
                 string[] sqlinstance = bst_server.Split('\\');
-                // This reads the fixed TcpPort value under the instance key, so an instance set to
-                // a dynamic port alone can give an empty result.
-                return sjekk_system.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\" + sqlinstance[1] + @"\MSSQLServer\SuperSocketNetLib\Tcp", "TcpPort");
+                // This reads the TcpDynamicPorts value under the instance key, so an instance on
+                // a fixed port alone gives an empty result.
+                return sjekk_system.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\" + sqlinstance[1] + @"\MSSQLServer\SuperSocketNetLib\Tcp", "TcpDynamicPorts");
             }
             catch (Exception)
             {

@@ -23,13 +23,14 @@ namespace Sjekk_programvare
             //Ta vekk server navn /SQLEXPRESS
             systeminstillinger systeminstillinger = new systeminstillinger();
             string textString = variabler.smartsenter_server;
-            // The server value must have the form host\instance. Without a backslash, words has
-            // only one element and words[1] throws IndexOutOfRangeException.
+            // The server value has the form host\instance. A default instance (no backslash) has
+            // no instance key, so it gives "", as finn_bst_dynamisk_port does.
             string[] words = textString.Split(new char[] { '\\' });
+            if (words.Length < 2) return "";
 
-            // The named instance's TcpPort value holds its fixed port. For an instance using
-            // dynamic ports this value may be empty.
-            return systeminstillinger.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Microsoft SQL Server\\" + words[1] + "\\MSSQLServer\\SuperSocketNetLib\\Tcp", "TcpPort");
+            // The named instance's TcpDynamicPorts value holds its dynamic port. For an instance
+            // on a fixed port this value is empty.
+            return systeminstillinger.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Microsoft SQL Server\\" + words[1] + "\\MSSQLServer\\SuperSocketNetLib\\Tcp", "TcpDynamicPorts");
         }
 
         public string Connectionstring_smartsenter()

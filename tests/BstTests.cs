@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 using static Sjekk_programvare.Tests.Skjema;
 
@@ -44,8 +45,35 @@ namespace Sjekk_programvare.Tests
             Assert.Equal("ja", Tekst(s, "lbl_bst_lisensiert"));
             Assert.Equal("ja", Tekst(s, "bst_uk"));
             Assert.Equal("2020-01-31", Tekst(s, "guid_opprettet"));
-            Assert.Equal("1433", Tekst(s, "lbl_bst_dynamisk_port"));
+            // The seeded instance has the fixed port 1433 and no dynamic port.
+            Assert.Equal("", Tekst(s, "lbl_bst_dynamisk_port"));
             Assert.Empty(d.Meldinger);
+        }
+
+        [Fact]
+        public void DynamiskPortOgStandardinstans()
+        {
+            // The seed knows no dynamic port; the value is removed again for the other tests.
+            string tcp = @"SOFTWARE\Microsoft\Microsoft SQL Server\BS2002\MSSQLServer\SuperSocketNetLib\Tcp";
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + tcp, "TcpDynamicPorts", "49172");
+            try
+            {
+                using (Systemsjekk b = Hovedvindu("bst"))
+                    Assert.Equal("49172", Tekst(b, "lbl_bst_dynamisk_port"));
+            }
+            finally
+            {
+                Registry.LocalMachine.OpenSubKey(tcp, true).DeleteValue("TcpDynamicPorts");
+            }
+
+            // A default instance: the ini names the server without \INSTANCE.
+            string ini = "/Calvidor/Calvidor Total/Bin/calvidor.ini";
+            File.WriteAllText(ini, File.ReadAllText(ini).Replace("127.0.0.1\\BS2002", "127.0.0.1"));
+            using (Systemsjekk b = Hovedvindu("bst"))
+            {
+                Assert.Equal("127.0.0.1", Tekst(b, "lbl_bst_server"));
+                Assert.Equal("Ikke aktivert", Tekst(b, "lbl_bst_remoteaccess"));
+            }
         }
 
         [Fact]

@@ -63,6 +63,31 @@ namespace Sjekk_programvare.Tests
         }
 
         [Fact]
+        public void DynamiskPortOgStandardinstans()
+        {
+            // The seed knows no dynamic port; the value is removed again for the other tests.
+            string tcp = @"SOFTWARE\Microsoft\Microsoft SQL Server\SMARTSENTER\MSSQLServer\SuperSocketNetLib\Tcp";
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + tcp, "TcpDynamicPorts", "49172");
+            try
+            {
+                using (Systemsjekk b = Hovedvindu("smartsenter"))
+                    Assert.Equal("49172", Tekst(b, "lbl_smartsenter_dynamisk_port"));
+            }
+            finally
+            {
+                Registry.LocalMachine.OpenSubKey(tcp, true).DeleteValue("TcpDynamicPorts");
+            }
+
+            // A default instance: the server is named without \INSTANCE.
+            Registry.SetValue(@"HKEY_CURRENT_USER\Software\Qualeria\Settings", "Server", "127.0.0.1");
+            using (Systemsjekk b = Hovedvindu("smartsenter"))
+            {
+                Assert.Equal("", Tekst(b, "lbl_smartsenter_dynamisk_port"));
+                Assert.Equal("ok", Tekst(b, "ifc"));
+            }
+        }
+
+        [Fact]
         public void AndrePassordOgInnloggingsvinduet()
         {
             // The second stored password is tried when the first is refused.
