@@ -896,12 +896,11 @@ namespace Sjekk_programvare
         public string status_sqlinstance_bst()
         {
             string sqlservernavn = Finn_bst_instance();
-            // The server name must have the form host\instance; a default instance with no
-            // backslash makes SQLInstance[1] throw, and this throw is outside the try.
+            // The server name has the form host\instance, or host alone for a default instance.
             string[] SQLInstance = sqlservernavn.Split('\\');
             // The service name is built from the instance part, e.g. "PC1\SQLEXPRESS" gives
-            // "MSSQL$SQLEXPRESS".
-            sqlservernavn = "MSSQL$" + SQLInstance[1].ToString();
+            // "MSSQL$SQLEXPRESS"; a default instance runs as the service "MSSQLSERVER".
+            sqlservernavn = SQLInstance.Length > 1 ? "MSSQL$" + SQLInstance[1].ToString() : "MSSQLSERVER";
 
             System.ServiceProcess.ServiceController sc = new System.ServiceProcess.ServiceController(sqlservernavn);
             string Hotellstatus;
