@@ -15,10 +15,9 @@ namespace Sjekk_programvare
     class brannmur
     {
         /// <summary>
-        /// This creates a new form instance rather than using the one on screen, so label updates
-        /// in sjekk_portnr go to this private copy.
+        /// The main window on screen, so sjekk_portnr reads and updates the labels the user sees.
         /// </summary>
-        Form Hovedskjermbilde = new Systemsjekk();
+        Form Hovedskjermbilde = Application.OpenForms["Systemsjekk"];
 
         private const string CLSIDFireWallManager = "{304CE942-6E39-40D8-943A-B913C40C9CD4}";
         private const string ProgramIDOpenPort = "HNetCfg.FWOpenPort";
@@ -223,12 +222,13 @@ namespace Sjekk_programvare
 
             try
             {
-                TcpClient tcpclnt = new TcpClient();
-                // Connect blocks until it succeeds or the OS times out, and the client is never
-                // closed.
-                tcpclnt.Connect(Hovedskjermbilde.Controls["lbl_bst_server"].Text, Convert.ToInt16(1433));
-                Hovedskjermbilde.Controls["lbl_port1433"].Text = "";
-                Hovedskjermbilde.Controls["lbl_port1433"].Text = "Har kontakt";
+                using (TcpClient tcpclnt = new TcpClient())
+                {
+                    // Connect blocks until it succeeds or the OS times out.
+                    tcpclnt.Connect(Hovedskjermbilde.Controls["lbl_bst_server"].Text, Convert.ToInt16(1433));
+                    Hovedskjermbilde.Controls["lbl_port1433"].Text = "";
+                    Hovedskjermbilde.Controls["lbl_port1433"].Text = "Har kontakt";
+                }
             }
             catch
             {
