@@ -278,6 +278,10 @@ namespace Sjekk_programvare
                 {
                     return AntallTjenester;
                 }
+                finally
+                {
+                    objNewConn.Close();
+                }
             }
             else { return AntallTjenester; }
         }
