@@ -416,8 +416,10 @@ namespace Sjekk_programvare
                     // so a second dialog cannot stack on top of the first.
                     if (Is_Form_Loaded_Already("sqlinstancelogin") == false)
                     {
-                        sqlinstancelogin sqll = new sqlinstancelogin("Smartsenter");
-                        sqll.ShowDialog();
+                        using (sqlinstancelogin sqll = new sqlinstancelogin("Smartsenter"))
+                        {
+                            sqll.ShowDialog();
+                        }
                     }
                 }
 

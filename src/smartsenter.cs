@@ -49,8 +49,10 @@ namespace Sjekk_programvare
                 bool åpnet_allerede = systemsjekk.Is_Form_Loaded_Already("sqlinstancelogin");
                 if (åpnet_allerede == false)
                 {
-                    sqlinstancelogin SqlInstanceLogin = new sqlinstancelogin("Smartsenter");
-                    SqlInstanceLogin.ShowDialog();
+                    using (sqlinstancelogin SqlInstanceLogin = new sqlinstancelogin("Smartsenter"))
+                    {
+                        SqlInstanceLogin.ShowDialog();
+                    }
                 }
             }
 
