@@ -139,7 +139,7 @@ namespace Sjekk_programvare
                     SqlDataReader objReader8 = objCmd.ExecuteReader();
                     while(objReader8.Read())
                     {
-                        prosjekt = (string)objReader8.GetValue(0) + ",     Opprettet: " + objReader8.GetValue(1);
+                        prosjekt = objReader8.GetValue(0).ToString() + ",     Opprettet: " + objReader8.GetValue(1);
                     }
 
                     objReader8.Close();
@@ -150,6 +150,10 @@ namespace Sjekk_programvare
                 catch (Exception m)
                 {                   
                     MessageBox.Show(m.Message);
+                }
+                finally
+                {
+                    objConn.Close();
                 }
             }
             return prosjekt;
