@@ -270,12 +270,13 @@ namespace Sjekk_programvare
                 }
 
                 // The splash thread is ended only after the whole selected test path has finished,
-                // so the splash stays visible while the checks run. It is not reached if an
-                // exception escapes from above.
+                // so the splash stays visible while the checks run. If an exception escapes from
+                // above, the catch below ends it before rethrowing.
                 splashthread.Abort();
             }
             catch (Exception)
             {
+                splashthread.Abort();
                 throw;
             }
         }
