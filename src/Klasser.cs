@@ -737,7 +737,7 @@ namespace Sjekk_programvare
         }
         public string dokumentmappe_bst()
         {
-            Systemsjekk systemsjekk = new Systemsjekk();
+            Systemsjekk systemsjekk = (Systemsjekk)Application.OpenForms["Systemsjekk"];
             return systemsjekk.lbl_installasjonsmappe_bst.Text + @"\Calvidor Total\Data\Dokumenter";
         }
         public string antall_bst_prosjekter()
