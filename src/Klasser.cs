@@ -15,10 +15,9 @@ namespace Sjekk_programvare
     class brannmur
     {
         /// <summary>
-        /// This creates a new form instance rather than using the one on screen, so label updates
-        /// in sjekk_portnr go to this private copy.
+        /// The main window on screen, so sjekk_portnr reads and updates the labels the user sees.
         /// </summary>
-        Form Hovedskjermbilde = new Systemsjekk();
+        Form Hovedskjermbilde = Application.OpenForms["Systemsjekk"];
 
         private const string CLSIDFireWallManager = "{304CE942-6E39-40D8-943A-B913C40C9CD4}";
         private const string ProgramIDOpenPort = "HNetCfg.FWOpenPort";
@@ -223,12 +222,13 @@ namespace Sjekk_programvare
 
             try
             {
-                TcpClient tcpclnt = new TcpClient();
-                // Connect blocks until it succeeds or the OS times out, and the client is never
-                // closed.
-                tcpclnt.Connect(Hovedskjermbilde.Controls["lbl_bst_server"].Text, Convert.ToInt16(1433));
-                Hovedskjermbilde.Controls["lbl_port1433"].Text = "";
-                Hovedskjermbilde.Controls["lbl_port1433"].Text = "Har kontakt";
+                using (TcpClient tcpclnt = new TcpClient())
+                {
+                    // Connect blocks until it succeeds or the OS times out.
+                    tcpclnt.Connect(Hovedskjermbilde.Controls["lbl_bst_server"].Text, Convert.ToInt16(1433));
+                    Hovedskjermbilde.Controls["lbl_port1433"].Text = "";
+                    Hovedskjermbilde.Controls["lbl_port1433"].Text = "Har kontakt";
+                }
             }
             catch
             {
@@ -277,6 +277,10 @@ namespace Sjekk_programvare
                 catch (Exception)
                 {
                     return AntallTjenester;
+                }
+                finally
+                {
+                    objNewConn.Close();
                 }
             }
             else { return AntallTjenester; }
@@ -546,9 +550,9 @@ namespace Sjekk_programvare
                 // The instance name after the backslash picks the registry key; without a
                 // backslash sqlinstance[1] throws and the catch returns "".
                 string[] sqlinstance = bst_server.Split('\\');
-                // This reads the fixed TcpPort value under the instance key, so an instance set to
-                // a dynamic port alone can give an empty result.
-                return sjekk_system.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\" + sqlinstance[1] + @"\MSSQLServer\SuperSocketNetLib\Tcp", "TcpPort");
+                // This reads the TcpDynamicPorts value under the instance key, so an instance on
+                // a fixed port alone gives an empty result.
+                return sjekk_system.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\" + sqlinstance[1] + @"\MSSQLServer\SuperSocketNetLib\Tcp", "TcpDynamicPorts");
             }
             catch (Exception)
             {
@@ -733,7 +737,7 @@ namespace Sjekk_programvare
         }
         public string dokumentmappe_bst()
         {
-            Systemsjekk systemsjekk = new Systemsjekk();
+            Systemsjekk systemsjekk = (Systemsjekk)Application.OpenForms["Systemsjekk"];
             return systemsjekk.lbl_installasjonsmappe_bst.Text + @"\Calvidor Total\Data\Dokumenter";
         }
         public string antall_bst_prosjekter()
@@ -896,12 +900,11 @@ namespace Sjekk_programvare
         public string status_sqlinstance_bst()
         {
             string sqlservernavn = Finn_bst_instance();
-            // The server name must have the form host\instance; a default instance with no
-            // backslash makes SQLInstance[1] throw, and this throw is outside the try.
+            // The server name has the form host\instance, or host alone for a default instance.
             string[] SQLInstance = sqlservernavn.Split('\\');
             // The service name is built from the instance part, e.g. "PC1\SQLEXPRESS" gives
-            // "MSSQL$SQLEXPRESS".
-            sqlservernavn = "MSSQL$" + SQLInstance[1].ToString();
+            // "MSSQL$SQLEXPRESS"; a default instance runs as the service "MSSQLSERVER".
+            sqlservernavn = SQLInstance.Length > 1 ? "MSSQL$" + SQLInstance[1].ToString() : "MSSQLSERVER";
 
             System.ServiceProcess.ServiceController sc = new System.ServiceProcess.ServiceController(sqlservernavn);
             string Hotellstatus;
