@@ -398,15 +398,16 @@ namespace Sjekk_programvare
 				string datasrc = BstConnection.Finn_bst_instance();
 				string nydatasrc = datasrc;
 				string[] verdier = nydatasrc.Split('\\');
-				datasrc = verdier[1].ToString();
+				// A default instance has no \INSTANCE part and keeps none.
+				datasrc = verdier.Length > 1 ? "\\" + verdier[1].ToString() : "";
 
 				inifiler ini = new inifiler(inifil_installasjonsmappe);
 				// The same value goes to both ini files: the one in the install folder and the
 				// VirtualStore copy.
-				ini.IniWriteValue("db", "datasrc", "127.0.0.1\\" + datasrc);
+				ini.IniWriteValue("db", "datasrc", "127.0.0.1" + datasrc);
 				
 				ini = new inifiler(inifil_virtualstore);
-				ini.IniWriteValue("db", "datasrc", "127.0.0.1\\" + datasrc);
+				ini.IniWriteValue("db", "datasrc", "127.0.0.1" + datasrc);
 
 				MessageBox.Show("Inifiler er oppdatert.");
 			}
@@ -428,7 +429,7 @@ namespace Sjekk_programvare
 				string datasrc = BstConnection.Finn_bst_instance();
 				string nydatasrc = datasrc;
 				string[] verdier = nydatasrc.Split('\\');
-				datasrc = maskinnavn + "\\" + verdier[1].ToString();
+				datasrc = maskinnavn + (verdier.Length > 1 ? "\\" + verdier[1].ToString() : "");
 
 				inifiler ini = new inifiler(inifil_installasjonsmappe);
 				ini.IniWriteValue("db", "datasrc", datasrc);

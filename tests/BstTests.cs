@@ -73,6 +73,9 @@ namespace Sjekk_programvare.Tests
             {
                 Assert.Equal("127.0.0.1", Tekst(b, "lbl_bst_server"));
                 Assert.Equal("Ikke aktivert", Tekst(b, "lbl_bst_remoteaccess"));
+                // The ini edit keeps a server without \INSTANCE as it is.
+                Klikk(b, "settDataområdeTil127001IInifilerToolStripMenuItem");
+                Assert.Equal("127.0.0.1", new Ini.inifiler(ini).IniReadValue("db", "datasrc"));
             }
         }
 
