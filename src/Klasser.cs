@@ -214,8 +214,8 @@ namespace Sjekk_programvare
         }
 
         /// <summary>
-        /// Tests plain TCP reach to port 1433 on the server named in the label; a named instance on
-        /// a dynamic port can therefore report no contact.
+        /// Tests plain TCP reach to port 1433 on the machine of the server named in the label; a
+        /// named instance on a dynamic port can therefore report no contact.
         /// </summary>
         public void sjekk_portnr()
         {
@@ -225,14 +225,14 @@ namespace Sjekk_programvare
                 using (TcpClient tcpclnt = new TcpClient())
                 {
                     // Connect blocks until it succeeds or the OS times out.
-                    tcpclnt.Connect(Hovedskjermbilde.Controls["lbl_bst_server"].Text, Convert.ToInt16(1433));
-                    Hovedskjermbilde.Controls["lbl_port1433"].Text = "";
-                    Hovedskjermbilde.Controls["lbl_port1433"].Text = "Har kontakt";
+                    tcpclnt.Connect(Hovedskjermbilde.Controls.Find("lbl_bst_server", true)[0].Text.Split('\\')[0], Convert.ToInt16(1433));
+                    Hovedskjermbilde.Controls.Find("lbl_port1433", true)[0].Text = "";
+                    Hovedskjermbilde.Controls.Find("lbl_port1433", true)[0].Text = "Har kontakt";
                 }
             }
             catch
             {
-                Hovedskjermbilde.Controls["lbl_port1433"].Text = "Har ikke kontakt";
+                Hovedskjermbilde.Controls.Find("lbl_port1433", true)[0].Text = "Har ikke kontakt";
             }
         }
 

@@ -100,8 +100,13 @@ namespace Sjekk_programvare
                 dataGridView1.DataMember = tableName;
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // Clearing the list leaves nothing selected, and that stays silent.
+                if (cb_tabeller.SelectedItem != null)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 

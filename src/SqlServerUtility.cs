@@ -33,23 +33,27 @@ namespace Sjekk_programvare
             string verdi = "";
             try
             {
-                System.Data.OleDb.OleDbConnection aConnection = new System.Data.OleDb.OleDbConnection(connectionString + database);
-                aConnection.Open();
-                System.Data.OleDb.OleDbCommand aCommand =
-                   new System.Data.OleDb.OleDbCommand("SELECT " + verdisomskalhentes + " FROM " + tabell + " Where " + sokefelt + "=?", aConnection);
-                // OLE DB parameters are matched by position, not by name. A null search value is
-                // sent as an empty string.
-                aCommand.Parameters.AddWithValue("?", (object)sokeverdi ?? "");
-                System.Data.OleDb.OleDbDataReader aReader = aCommand.ExecuteReader();
-                // When several rows match, the value from the last row is kept. GetString throws
-                // if the column is not text or is DBNull, and the catch then returns whatever was
-                // read so far.
-                while (aReader.Read())
+                using (System.Data.OleDb.OleDbConnection aConnection = new System.Data.OleDb.OleDbConnection(connectionString + database))
                 {
-                    
-                    verdi=aReader.GetString(0);
+                    aConnection.Open();
+                    System.Data.OleDb.OleDbCommand aCommand =
+                       new System.Data.OleDb.OleDbCommand("SELECT " + verdisomskalhentes + " FROM " + tabell + " Where " + sokefelt + "=?", aConnection);
+                    // OLE DB parameters are matched by position, not by name. A null search value is
+                    // sent as an empty string.
+                    aCommand.Parameters.AddWithValue("?", (object)sokeverdi ?? "");
+                    using (System.Data.OleDb.OleDbDataReader aReader = aCommand.ExecuteReader())
+                    {
+                        // When several rows match, the value from the last row is kept. GetString
+                        // throws if the column is not text or is DBNull, and the catch then returns
+                        // whatever was read so far; the file is closed either way.
+                        while (aReader.Read())
+                        {
+
+                            verdi=aReader.GetString(0);
+                        }
+                    }
+                    aConnection.Close();
                 }
-                aConnection.Close();
 
                 return verdi;
             }

@@ -190,21 +190,26 @@ namespace Sjekk_programvare
                     SplashScreen.UpdateStatusText("Test " + variabler.testteller.ToString() + " av " + variabler.antall_tester + " : Sjekker framework...");
                     string subkey = @"SOFTWARE\Microsoft\NET Framework Setup\NDP";
                     // get the registry folder where the information about .Net framework is stored
-                    RegistryKey ndpKey = Registry.LocalMachine.OpenSubKey(subkey);
-                    // get the list of folder names that are installed down the key
-                    string[] versionNames = ndpKey.GetSubKeyNames();
-                    // The loop starts at index 1, so the first subkey name returned under NDP is
-                    // never added to the list. Each later entry shows its name and its "SP" value,
-                    // and the SP part is blank when that subkey has no such value.
-                    for (int i = 1; i <= versionNames.Length - 1; i++)
+                    using (RegistryKey ndpKey = Registry.LocalMachine.OpenSubKey(subkey))
                     {
-                        // OpenSubKey is called again for each name only to read "SP". Each line
-                        // looks like "Microsoft .NET Framework v4  SP" followed by the service
-                        // pack number.
-                        string temp_framework = "Microsoft .NET Framework "
-                            + versionNames[i].ToString()
-                            + "  SP" + ndpKey.OpenSubKey(versionNames[i]).GetValue("SP");
-                        lb_framework.Items.Add(temp_framework);
+                        // get the list of folder names that are installed down the key
+                        string[] versionNames = ndpKey.GetSubKeyNames();
+                        // The loop starts at index 1, so the first subkey name returned under NDP is
+                        // never added to the list. Each later entry shows its name and its "SP" value,
+                        // and the SP part is blank when that subkey has no such value.
+                        for (int i = 1; i <= versionNames.Length - 1; i++)
+                        {
+                            // OpenSubKey is called again for each name only to read "SP". Each line
+                            // looks like "Microsoft .NET Framework v4  SP" followed by the service
+                            // pack number.
+                            using (RegistryKey versionKey = ndpKey.OpenSubKey(versionNames[i]))
+                            {
+                                string temp_framework = "Microsoft .NET Framework "
+                                    + versionNames[i].ToString()
+                                    + "  SP" + versionKey.GetValue("SP");
+                                lb_framework.Items.Add(temp_framework);
+                            }
+                        }
                     }
 
                     variabler.testteller++;

@@ -406,9 +406,9 @@ namespace Sjekk_programvare
             try
             {
                 CultureInfo provider = new CultureInfo("nb-NO");
-                // Despite the nb-NO culture, the format is month first, so "12.31.2020" is
-                // accepted and "31.12.2020" is rejected.
-                DateTime d = DateTime.ParseExact(stringDateValue, "MM.dd.yyyy", provider);
+                // The Norwegian format is day first, so "31.12.2020" is accepted and "12.31.2020"
+                // is rejected.
+                DateTime d = DateTime.ParseExact(stringDateValue, "dd.MM.yyyy", provider);
 
                 return true;
             }

@@ -230,6 +230,7 @@ namespace Sjekk_programvare
             this.groupBox16 = new System.Windows.Forms.GroupBox();
             this.label80 = new System.Windows.Forms.Label();
             this.btn_tcp1433 = new System.Windows.Forms.Button();
+            this.lbl_port1433 = new System.Windows.Forms.Label();
             this.groupBox15 = new System.Windows.Forms.GroupBox();
             this.label4 = new System.Windows.Forms.Label();
             this.lbl_Calvidor_total = new System.Windows.Forms.Label();
@@ -2265,6 +2266,7 @@ namespace Sjekk_programvare
             // 
             this.groupBox16.Controls.Add(this.label80);
             this.groupBox16.Controls.Add(this.btn_tcp1433);
+            this.groupBox16.Controls.Add(this.lbl_port1433);
             this.groupBox16.Location = new System.Drawing.Point(6, 323);
             this.groupBox16.Name = "groupBox16";
             this.groupBox16.Size = new System.Drawing.Size(480, 55);
@@ -2288,6 +2290,13 @@ namespace Sjekk_programvare
             this.btn_tcp1433.TabIndex = 1;
             this.btn_tcp1433.Text = "Åpne port 1433";
             this.btn_tcp1433.Click += new System.EventHandler(this.btn_tcp1433_Click);
+            // 
+            // lbl_port1433
+            // 
+            this.lbl_port1433.Location = new System.Drawing.Point(356, 24);
+            this.lbl_port1433.Name = "lbl_port1433";
+            this.lbl_port1433.Size = new System.Drawing.Size(118, 13);
+            this.lbl_port1433.TabIndex = 2;
             // 
             // groupBox15
             // 

@@ -212,6 +212,7 @@ namespace Sjekk_programvare
         public Label lbl_bst_skrivebeskyttet;
         private Label label80;
         private Button btn_tcp1433;
+        private Label lbl_port1433;
         private TabPage Systeminfo;
         private Label lbl_kundenr;
         private Label label60;

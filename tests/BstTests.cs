@@ -47,6 +47,9 @@ namespace Sjekk_programvare.Tests
             Assert.Equal("2020-01-31", Tekst(s, "guid_opprettet"));
             // The seeded instance has the fixed port 1433 and no dynamic port.
             Assert.Equal("", Tekst(s, "lbl_bst_dynamisk_port"));
+            // The port check reads the server of the window on screen and answers there.
+            new brannmur().sjekk_portnr();
+            Assert.Equal("Har kontakt", Tekst(s, "lbl_port1433"));
             Assert.Empty(d.Meldinger);
         }
 
@@ -149,7 +152,7 @@ namespace Sjekk_programvare.Tests
         {
             Klikk(s, "fiksProsjektdatofeilToolStripMenuItem1");
             Assert.Equal(new DateTime(2019, 12, 20).ToShortDateString(), Sql.Verdi("SELECT verdi FROM felt WHERE felt_id=2"));
-            Assert.Equal("11.30.2020", Sql.Verdi("SELECT verdi FROM felt WHERE felt_id=4"));
+            Assert.Equal("30.11.2020", Sql.Verdi("SELECT verdi FROM felt WHERE felt_id=4"));
             Assert.Equal("Ola Nordmann", Sql.Verdi("SELECT verdi FROM felt WHERE felt_id=5"));
             Assert.Equal("Datoer er nå endret til formatet dd.mm.åååå", d.Siste);
         }

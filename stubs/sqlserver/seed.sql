@@ -47,7 +47,7 @@ CREATE TABLE [dbo].[felt] ([felt_id] [int] NOT NULL, [prosjekt_id] [int] NULL, [
 INSERT [dbo].[felt] VALUES (1, 1, 1, N'oppstartdato', N'dato', '03.05.2019')
 INSERT [dbo].[felt] VALUES (2, 1, 2, N'avsluttdato', N'dato', '2019-12-20')
 INSERT [dbo].[felt] VALUES (3, 2, 1, N'oppstartdato', N'dato', '2020-06-01')
-INSERT [dbo].[felt] VALUES (4, 2, 2, N'avsluttdato', N'dato', '11.30.2020')
+INSERT [dbo].[felt] VALUES (4, 2, 2, N'avsluttdato', N'dato', '30.11.2020')
 INSERT [dbo].[felt] VALUES (5, 1, 3, N'byggherre', N'tekst', 'Ola Nordmann')
 INSERT [dbo].[felt] VALUES (6, 3, 1, N'ansvarlig', N'tekst', 'Kari Nordmann')
 
