@@ -1,5 +1,5 @@
 // Stand-in for JRO (Microsoft Jet and Replication Objects, msjro.dll). Only CompactDatabase,
-// which src/Systemsjekk.6.cs and src/holteprosjekt.cs call, is here. There is no Jet engine on
+// which src/Systemsjekk.Reparasjoner.cs and src/holteprosjekt.cs call, is here. There is no Jet engine on
 // this machine: like compaction, it writes the database named by the destination's Data Source
 // from the source's, and refuses a destination that already exists; it copies the file as it is.
 using System;

@@ -1,8 +1,8 @@
 #!/usr/bin/python3
 # Stand-in for the "what is my IP" page http://www.nextgentel.no/ip/ that GetIPAddress in
-# src/Systemsjekk.4.cs downloads: any GET on 127.0.0.1:80 answers a page whose <title> line reads
-# "Din IP-adresse er <client address> | NextGenTel". www.nextgentel.no resolves to 127.0.0.1
-# through an /etc/hosts entry (start.sh adds it).
+# src/Systemsjekk.MenyerOgSystemsjekker.cs downloads: any GET on 127.0.0.1:80 answers a page
+# whose <title> line reads "Din IP-adresse er <client address> | NextGenTel". www.nextgentel.no
+# resolves to 127.0.0.1 through an /etc/hosts entry (start.sh adds it).
 # Run: /usr/bin/python3 stubs/web/ipserver.py   (prints "ready" when listening)
 from http.server import BaseHTTPRequestHandler, HTTPServer
 
