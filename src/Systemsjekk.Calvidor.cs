@@ -278,26 +278,24 @@ namespace Sjekk_programvare
             // Convert.ToDateTime throws FormatException if a label still holds text that is not a
             // date, for example when that file was not found and its label kept its designer text.
             DateTime nyeste = Convert.ToDateTime(lbl_faktura_virtualstore.Text);
-            DateTime dato;
+            DateTime dato_virtualstore;
             string sannsynlig_filnavn = lbl_datafil_faktura_virtualstore.Text;
-            dato = Convert.ToDateTime(lbl_faktura_virtualstore.Text);
-            DateTime dato2 = Convert.ToDateTime(lbl_faktura_roaming.Text);
+            dato_virtualstore = Convert.ToDateTime(lbl_faktura_virtualstore.Text);
+            DateTime dato_roaming = Convert.ToDateTime(lbl_faktura_roaming.Text);
             // Roaming only replaces the VirtualStore candidate if it is strictly newer. On equal
             // dates VirtualStore is kept, so ties favour VirtualStore, then roaming.
-            int result = DateTime.Compare(dato, dato2);
+            int result = DateTime.Compare(dato_virtualstore, dato_roaming);
             if (result < 0)
             {
                 sannsynlig_filnavn = lbl_datafil_faktura_roaming.Text;
-                nyeste = dato2;
+                nyeste = dato_roaming;
             }
-            DateTime dato3 = Convert.ToDateTime(lbl_faktura_programfiler.Text);
-            // dato is reassigned here but not read again; only nyeste and dato3 decide the result.
-            dato = Convert.ToDateTime(lbl_faktura_virtualstore.Text);
+            DateTime dato_programfiler = Convert.ToDateTime(lbl_faktura_programfiler.Text);
             // Program Files is compared with the current newest of the first two. Only the dates
             // are compared, and each label holds just the short date, so two files written on the
             // same day always count as equal. Example: VirtualStore 01.03, roaming 05.03, Program
             // Files 05.03 gives roaming.
-            result = DateTime.Compare(nyeste, dato3);
+            result = DateTime.Compare(nyeste, dato_programfiler);
             if (result < 0)
             {
                 sannsynlig_filnavn = lbl_datafil_faktura_programfiler.Text;
@@ -358,14 +356,14 @@ namespace Sjekk_programvare
                 mappe_virtualstore.Visible = false;
             }
 
-            systeminstillinger systeminstallasjoner = new systeminstillinger();
+            systeminstillinger innstillinger = new systeminstillinger();
 
             //Sjekker ProgramFilene
             if (sjekk_windows_bit.Is64BitOperatingSystem) {
                 // On 64-bit Windows the install key lives under Wow6432Node.
-                datafil = systeminstallasjoner.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Wow6432Node\\Calvidor\\Calvidor 1.0\\Calvidor Grunnmodul", "BSFaktura_InstallDir");
+                datafil = innstillinger.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Wow6432Node\\Calvidor\\Calvidor 1.0\\Calvidor Grunnmodul", "BSFaktura_InstallDir");
             } else {
-                datafil = systeminstallasjoner.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Calvidor\\Calvidor 1.0\\Calvidor Grunnmodul", "BSFaktura_InstallDir");
+                datafil = innstillinger.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Calvidor\\Calvidor 1.0\\Calvidor Grunnmodul", "BSFaktura_InstallDir");
             }
             // The filename is appended with no separator, so the registry value is expected to end
             // with a backslash. If the key is missing, this becomes a bare "Data2000.mdb" relative
@@ -411,17 +409,17 @@ namespace Sjekk_programvare
         {
             
 
-            string conn =   "Provider=Microsoft Office 12.0 Access Database Engine OLE DB Provider;"
+            string connstring =   "Provider=Microsoft Office 12.0 Access Database Engine OLE DB Provider;"
                 +"Data source= " + lbl_datafil_faktura_roaming.Text;
             string sql = "SELECT info FROM bs_system where beskrivelse='kundenummer'";
             try
             {
             //Spørring mot faktura-basen for å finne kundenr
             string verdi = "";
-            using (OleDbConnection conn2 = new OleDbConnection(conn))
+            using (OleDbConnection conn = new OleDbConnection(connstring))
             {
-                OleDbCommand cmd = new OleDbCommand(sql, conn2);
-                conn2.Open();
+                OleDbCommand cmd = new OleDbCommand(sql, conn);
+                conn.Open();
 
                 OleDbDataReader reader = cmd.ExecuteReader();
 
@@ -446,24 +444,23 @@ namespace Sjekk_programvare
         /// </summary>
         public string finn_firmanavn_faktura()
         {
-            string firmanavn,sti, conn, sql;
+            string firmanavn, connstring, sql;
             firmanavn = "";
 
             if (File.Exists(lbl_datafil_faktura_roaming.Text))
             {
 
-                sti = lbl_datafil_faktura_roaming.Text;
-                conn = "Provider=Microsoft Office 12.0 Access Database Engine OLE DB Provider;"
+                connstring = "Provider=Microsoft Office 12.0 Access Database Engine OLE DB Provider;"
                 + "Data source= " + lbl_datafil_faktura_roaming.Text;
                 sql = "SELECT Navn FROM Bedrift";
 
               
                 try
                 {
-                    using (OleDbConnection conn2 = new OleDbConnection(conn))
+                    using (OleDbConnection conn = new OleDbConnection(connstring))
                     {
-                        OleDbCommand cmd = new OleDbCommand(sql, conn2);
-                        conn2.Open();
+                        OleDbCommand cmd = new OleDbCommand(sql, conn);
+                        conn.Open();
 
                         OleDbDataReader reader = cmd.ExecuteReader();
 
@@ -558,8 +555,7 @@ namespace Sjekk_programvare
 
             try
             {
-                Process process;
-                process = Process.Start(procInfo);
+                Process.Start(procInfo);
             }
             catch (System.ComponentModel.Win32Exception)
             {
@@ -615,7 +611,6 @@ namespace Sjekk_programvare
         /// </summary>
         public void kjør_dos_commando(string kommando)
         {
-            DatabaseQueries bst = new DatabaseQueries();
             Systemsjekk systeminstiliger = new Systemsjekk();
             
 
@@ -636,15 +631,15 @@ namespace Sjekk_programvare
             try
             {
                 string inifilprogramfiler;
-                systeminstillinger systeminstallasjoner = new systeminstillinger();
+                systeminstillinger innstillinger = new systeminstillinger();
                 //Sjekker ProgramFilene
                 if (sjekk_windows_bit.Is64BitOperatingSystem)
                 {
-                    inifilprogramfiler = systeminstallasjoner.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Wow6432Node\\Calvidor\\Calvidor 1.0\\Calvidor Grunnmodul", "InstallDir") + "Bin\\calvidor.ini";
+                    inifilprogramfiler = innstillinger.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Wow6432Node\\Calvidor\\Calvidor 1.0\\Calvidor Grunnmodul", "InstallDir") + "Bin\\calvidor.ini";
                 }
                 else
                 {
-                    inifilprogramfiler = systeminstallasjoner.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Calvidor\\Calvidor 1.0\\Calvidor Grunnmodul", "InstallDir") + "Bin\\calvidor.ini";
+                    inifilprogramfiler = innstillinger.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Calvidor\\Calvidor 1.0\\Calvidor Grunnmodul", "InstallDir") + "Bin\\calvidor.ini";
                 }
                 Process.Start("notepad.exe", inifilprogramfiler);
             }
@@ -717,16 +712,16 @@ namespace Sjekk_programvare
         {
 
             string sti;
-            systeminstillinger systeminstallasjoner = new systeminstillinger();
+            systeminstillinger innstillinger = new systeminstillinger();
 
             //Sjekker ProgramFilene
             if (sjekk_windows_bit.Is64BitOperatingSystem)
             {
-                sti = systeminstallasjoner.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Wow6432Node\\Qualeria Calvidor\\Install", "InstallPath");
+                sti = innstillinger.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Wow6432Node\\Qualeria Calvidor\\Install", "InstallPath");
             }
             else
             {
-                sti = systeminstallasjoner.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Qualeria Calvidor\\Install", "InstallPath");
+                sti = innstillinger.finn_register_nøkkel_string("HKEY_LOCAL_MACHINE\\SOFTWARE\\Qualeria Calvidor\\Install", "InstallPath");
             }
 
             // If the registry value is missing, the path starts with the separator and points to
@@ -813,13 +808,13 @@ namespace Sjekk_programvare
         private void lasteNedAdobeReaderToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            Process ProsessStartLibraries = new Process();
+            Process prosess = new Process();
             try
             {
                
-                ProsessStartLibraries.StartInfo.UseShellExecute = true;
-                ProsessStartLibraries.StartInfo.FileName = "http://get.adobe.com/no/reader/";
-                ProsessStartLibraries.Start();
+                prosess.StartInfo.UseShellExecute = true;
+                prosess.StartInfo.FileName = "http://get.adobe.com/no/reader/";
+                prosess.Start();
             }
             catch (Exception excep)
             {

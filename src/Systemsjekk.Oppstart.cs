@@ -11,13 +11,11 @@ using System.Data;
 using System.Drawing;
 using System.DirectoryServices;
 using System.Net.Sockets;
-using System.ServiceProcess;
 using System.Linq;
 using System.Security.Principal;
 using System.Diagnostics;
 using JRO;
 using ICSharpCode.SharpZipLib.Zip;
-using System.Diagnostics;
 using Microsoft.SqlServer.Management.Smo;
 using System.Configuration;
 
@@ -126,7 +124,7 @@ namespace Sjekk_programvare
 
                     variabler.testteller++;
                     SplashScreen.UpdateStatusText("Test " + variabler.testteller.ToString() + " av " + variabler.antall_tester + " : Sjekker språkinstillinger...");
-                    lbl_spraak.Text = System.Globalization.CultureInfo.CurrentCulture.DisplayName.ToString().ToString();
+                    lbl_spraak.Text = System.Globalization.CultureInfo.CurrentCulture.DisplayName;
 
                     variabler.testteller++;
                     SplashScreen.UpdateStatusText("Test " + variabler.testteller.ToString() + " av " + variabler.antall_tester + " : Sjekker administratorrettigheter...");
@@ -205,7 +203,7 @@ namespace Sjekk_programvare
                             using (RegistryKey versionKey = ndpKey.OpenSubKey(versionNames[i]))
                             {
                                 string temp_framework = "Microsoft .NET Framework "
-                                    + versionNames[i].ToString()
+                                    + versionNames[i]
                                     + "  SP" + versionKey.GetValue("SP");
                                 lb_framework.Items.Add(temp_framework);
                             }
@@ -252,7 +250,6 @@ namespace Sjekk_programvare
 
                     variabler.testteller++;
                     SplashScreen.UpdateStatusText("Test " + variabler.testteller.ToString() + " av " + variabler.antall_tester + " : Sjekker pdf...");
-                    filbehandling Filbehandling = new filbehandling();
                     lbl_pdfleser.Text = Filbehandling.FilTypeInfo(".pdf");
                     lbl_ica_leser.Text = Filbehandling.FilTypeInfo(".ica");
                     pdfskriver.Text = Systeminstillinger.ErPrinterInstallert("Qualeria Calvidor PDF Printer");
@@ -261,8 +258,7 @@ namespace Sjekk_programvare
                     SplashScreen.UpdateStatusText("Test " + variabler.testteller.ToString() + " av " + variabler.antall_tester + " : Sjekker nettverksdisker...");
                     // The network drive list is bound as the data source. Clearing SelectedText
                     // afterwards leaves no text highlighted in the control.
-                    List<string> nettverksmasjkinene = Systeminstillinger.FinnNettverksdisker();
-                    nettverksmaskiner.DataSource = nettverksmasjkinene;
+                    nettverksmaskiner.DataSource = Systeminstillinger.FinnNettverksdisker();
                     nettverksmaskiner.SelectedText = "";
 
 

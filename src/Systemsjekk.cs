@@ -549,12 +549,12 @@ namespace Sjekk_programvare
         #region Hjelpemetode til å legge til tekst i et label
 
         /// <summary>
-        /// Appends rather than replaces, despite the name. Calling it twice with "ja" on a label
+        /// Appends rather than replaces. Calling it twice with "ja" on a label
         /// showing "Status: " gives "Status: jaja". Clear the Text first when a fresh value is
         /// wanted. A null nytekst appends nothing, because string concatenation treats null as
         /// empty. A null kontroll throws NullReferenceException.
         /// </summary>
-        public void Bytt_ut_tekst_label(string nytekst, Label kontroll)
+        public void Legg_til_tekst_label(string nytekst, Label kontroll)
         {
             // Each append sets Text again, so the label redraws every time. Build the full text
             // first when appending many pieces.
