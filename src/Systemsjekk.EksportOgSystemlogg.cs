@@ -19,9 +19,9 @@ namespace Sjekk_programvare
         {
             try
             {
-                DatabaseQueries bstfiler = new DatabaseQueries();
+                DatabaseQueries bst = new DatabaseQueries();
 
-                string instansnavn = bstfiler.Finn_bst_instance();
+                string instansnavn = bst.Finn_bst_instance();
 
                 string commandFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\sjekk_programvare.cmd";
                 StreamWriter fStream = new StreamWriter(commandFile);
@@ -181,7 +181,7 @@ namespace Sjekk_programvare
             // Rebuilding the table from the sorted view gives rows ordered by navn and leaves out
             // the rows marked as deleted.
             dt.DefaultView.Sort = "navn";
-            dt = (dt.DefaultView.ToTable());
+            dt = dt.DefaultView.ToTable();
 
 
             StreamWriter OurStream;
@@ -295,9 +295,7 @@ namespace Sjekk_programvare
 
                                 for (int i = 0; i < countname - 1; i++)
                                 {
-                                    {
-                                        dr["etternavn"] = dr["etternavn"] + " " + nameParts[i].Trim();
-                                    }
+                                    dr["etternavn"] = dr["etternavn"] + " " + nameParts[i].Trim();
                                 }
 
                                 dr["etternavn"] = (dr["etternavn"] + " " + nameParts[countname - 1]).TrimStart();
@@ -311,9 +309,7 @@ namespace Sjekk_programvare
                                 for (int i = 0; i < countname - 1; i++)
                                 {
 
-                                    {
-                                        dr["fornavn"] = dr["fornavn"] + " " + nameParts[i].Trim();
-                                    }
+                                    dr["fornavn"] = dr["fornavn"] + " " + nameParts[i].Trim();
                                 }
                                 dr["etternavn"] = nameParts[countname - 1].Trim();
                             }
@@ -338,7 +334,7 @@ namespace Sjekk_programvare
                 // The sort is by Kunde and then the table is rebuilt, which also drops the deleted
                 // rows.
                 dt.DefaultView.Sort = "Kunde";
-                dt = (dt.DefaultView.ToTable());
+                dt = dt.DefaultView.ToTable();
             }
             else
             {
@@ -396,9 +392,7 @@ namespace Sjekk_programvare
         }
         private KeyValuePair<string, string> Lag_Fornavn_og_etternavn(string navn)
         {
-            KeyValuePair<string, string> KeyPair = new KeyValuePair<string, string>("1", "2");
-
-            return KeyPair;
+            return new KeyValuePair<string, string>("1", "2");
         }
 
         private bool ValidateDate(string stringDateValue)
@@ -408,7 +402,7 @@ namespace Sjekk_programvare
                 CultureInfo provider = new CultureInfo("nb-NO");
                 // The Norwegian format is day first, so "31.12.2020" is accepted and "12.31.2020"
                 // is rejected.
-                DateTime d = DateTime.ParseExact(stringDateValue, "dd.MM.yyyy", provider);
+                DateTime.ParseExact(stringDateValue, "dd.MM.yyyy", provider);
 
                 return true;
             }
@@ -436,7 +430,6 @@ namespace Sjekk_programvare
         }
         private void sikkert_omrade_fagtorget_Click(object sender, EventArgs e)
         {
-            nettbasert nettklasse = new nettbasert();
         }
 
         /// <summary>
@@ -534,7 +527,7 @@ namespace Sjekk_programvare
             if (result == DialogResult.OK)
             {
                 Process p = new Process();
-                p.StartInfo.FileName = openFileDialog1.FileName.ToString();
+                p.StartInfo.FileName = openFileDialog1.FileName;
                 // These arguments run an unattended SQL Server setup for a named instance bs2002
                 // with the database engine only. The service account values contain a space, so
                 // they are quoted.
@@ -637,7 +630,7 @@ namespace Sjekk_programvare
             {
                 string IEPopup = string.Empty;
                 systeminstillinger sinfo = new systeminstillinger();
-                bool nokkelfunnet = sinfo.GetRegistryValue<string>(RegistryHive.CurrentUser, @"Software\Microsoft\Internet Explorer\New Windows", "PopupMgr", RegistryValueKind.String, out IEPopup);
+                sinfo.GetRegistryValue<string>(RegistryHive.CurrentUser, @"Software\Microsoft\Internet Explorer\New Windows", "PopupMgr", RegistryValueKind.String, out IEPopup);
                 // Only "no" counts as turned off. "Ikke funnet" is shown as it is, and any other
                 // value, including an empty one, shows "Ja".
                 if (IEPopup == "no")
@@ -671,7 +664,7 @@ namespace Sjekk_programvare
             {
                 string GooglePopup = string.Empty;
                 systeminstillinger sinfo = new systeminstillinger();
-                bool nokkelfunnet = sinfo.GetRegistryValue<string>(RegistryHive.CurrentUser, @"Software\Google\Google Toolbar\4.0\Options", "ButtonPopupKiller", RegistryValueKind.DWord, out GooglePopup);
+                sinfo.GetRegistryValue<string>(RegistryHive.CurrentUser, @"Software\Google\Google Toolbar\4.0\Options", "ButtonPopupKiller", RegistryValueKind.DWord, out GooglePopup);
                 // Only "1" shows "Ja". "Ikke funnet" is passed through, and everything else shows
                 // "Nei".
                 if (GooglePopup == "1")

@@ -63,8 +63,8 @@ namespace Sjekk_programvare {
                 string log_fil = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Qualeria.log";
                 System.Diagnostics.Process.Start("notepad.exe", log_fil);
             }
-            catch (Exception charles) {
-                MessageBox.Show(charles.Message);
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -153,7 +153,7 @@ namespace Sjekk_programvare {
                         // connection stays open between rows.
                         conn2.Open();
 
-                        int count = cmd.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                         conn2.Close();
                     }
 
@@ -273,7 +273,7 @@ namespace Sjekk_programvare {
 
                     DialogResult resultat = openFileDialog1.ShowDialog();
                     if (resultat == DialogResult.OK) {
-                        string strSourceFile = openFileDialog1.FileName.ToString();
+                        string strSourceFile = openFileDialog1.FileName;
                         string table = "Kunde";
                         string strDestFile = Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop) + "\\faktura_kunder.csv";
                         CreateCSVFileMSAccess(strSourceFile, table, strDestFile, "calvidor faktura - kunder");
@@ -295,7 +295,6 @@ namespace Sjekk_programvare {
 
                 string connectionString = bs.Connectionstring_bst_windows_bruker();
                 string table = "kontakt";
-                string password = lbl_bst_passord_virtualstore.Text;
 
                 string strDestFile = Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop) + "\\bst_kunder.csv";
 
@@ -311,8 +310,8 @@ namespace Sjekk_programvare {
         /// </summary>
 
         private void kobleTilDatafilToolStripMenuItem_Click(object sender, EventArgs e) {
-            string b = "";
-            string l = "";
+            string ldffil = "";
+            string mdffil = "";
             openFileDialog1.Title = "Velg datafil";
             openFileDialog1.FileName = "";
             openFileDialog1.InitialDirectory = lbl_installasjonsmappe_bst.Text + "\\Data";
@@ -320,32 +319,32 @@ namespace Sjekk_programvare {
 
             DialogResult resultat = openFileDialog1.ShowDialog();
             if (resultat == DialogResult.OK) {
-                l = openFileDialog1.FileName.ToString();
+                mdffil = openFileDialog1.FileName;
             }
             else
                 return;
 
             //Må finne loggfil som ligger i samme mappe
-            string dato = Filbehandling.fil_sist_redigert(l);
+            string dato = Filbehandling.fil_sist_redigert(mdffil);
             // The log file is looked for next to the chosen MDF. The short-form name is used only
             // when its last-modified stamp equals the data file's. Otherwise the long name
             // bs2002_Data_log.LDF is assumed.
-            b = System.IO.Path.GetDirectoryName(l) + "\\BS2002~1_log.LDF";
+            ldffil = System.IO.Path.GetDirectoryName(mdffil) + "\\BS2002~1_log.LDF";
 
-            if (System.IO.File.Exists(b)) {
-                if (Filbehandling.fil_sist_redigert(b) == dato) {
+            if (System.IO.File.Exists(ldffil)) {
+                if (Filbehandling.fil_sist_redigert(ldffil) == dato) {
                     //Dette var sikkert riktig fil. pass på filnavnet og bruk denne ;)
                 }
                 else {
-                    b = System.IO.Path.GetDirectoryName(l) + "\\bs2002_Data_log.LDF";
+                    ldffil = System.IO.Path.GetDirectoryName(mdffil) + "\\bs2002_Data_log.LDF";
 
                 }
             }
             else
-                b = System.IO.Path.GetDirectoryName(l) + "\\bs2002_Data_log.LDF";
+                ldffil = System.IO.Path.GetDirectoryName(mdffil) + "\\bs2002_Data_log.LDF";
 
             //Data fil og loggfilen er nå kjent
-            string sql = "CREATE DATABASE bs2002 ON ( FILENAME =  '" + l.Replace("'", "''") + "'), ( FILENAME = '" + b.Replace("'", "''") + "') FOR ATTACH";
+            string sql = "CREATE DATABASE bs2002 ON ( FILENAME =  '" + mdffil.Replace("'", "''") + "'), ( FILENAME = '" + ldffil.Replace("'", "''") + "') FOR ATTACH";
             // The connection names no database, because bs2002 does not exist on the instance
             // until this attach succeeds.
             String conn_string = "Data Source=" + BstConnection.Finn_bst_instance() + ";Integrated security=True";
@@ -360,9 +359,9 @@ namespace Sjekk_programvare {
                 conn.Close();
                 MessageBox.Show("Ser ut som at vi fikk koblet til databasen. Du kan nå prøve å starte Calvidor Total på nytt.");
             }
-            catch (Exception charles) {
+            catch (Exception ex) {
                 conn.Dispose();
-                MessageBox.Show("Dette gikk ikke så bra. Feilmelding : " + charles.Message);
+                MessageBox.Show("Dette gikk ikke så bra. Feilmelding : " + ex.Message);
 
             }
         }
@@ -416,9 +415,9 @@ namespace Sjekk_programvare {
 
         #region MenyerBST
         private void toolStrip_apnesikkerhetskopiprogramBST_Click(object sender, EventArgs e) {
-            string bs = Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + "\\Common Files\\Calvidor\\BSBackup\\Bsbackup.exe";
+            string programfil = Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + "\\Common Files\\Calvidor\\BSBackup\\Bsbackup.exe";
             try {
-                System.Diagnostics.Process.Start(bs);
+                System.Diagnostics.Process.Start(programfil);
             }
             catch {
                 MessageBox.Show("Fant ikke sikkerhetskopiprogrammet");
@@ -427,9 +426,9 @@ namespace Sjekk_programvare {
 
         private void åpneAdministratorprogramToolStripMenuItem_Click(object sender, EventArgs e) {
             
-            string bs = lbl_installasjonsmappe_bst.Text + "\\Bin\\CalvidorAdministrator.exe";
+            string programfil = lbl_installasjonsmappe_bst.Text + "\\Bin\\CalvidorAdministrator.exe";
             try {
-                System.Diagnostics.Process.Start(bs);
+                System.Diagnostics.Process.Start(programfil);
             }
             catch {
                 MessageBox.Show("Fant ikke CalvidorAdministrator");
@@ -446,7 +445,7 @@ namespace Sjekk_programvare {
 
             DialogResult resultat = openFileDialog1.ShowDialog();
             if (resultat == DialogResult.OK) {
-                string install = openFileDialog1.FileName.ToString();
+                string install = openFileDialog1.FileName;
                 // These arguments run the SQL Server setup as an install and skip the
                 // performance-counter rule check.
                 string argument = "/ACTION=install /SKIPRULES=PerfMonCounterNotCorruptedCheck";
@@ -480,26 +479,26 @@ namespace Sjekk_programvare {
         #region BSTMENYER
         private void registrereNs3420DllToolStripMenuItem_Click(object sender, EventArgs e) {
             try {
-                string mappe;
+                string dllfil;
                 systeminstillinger sys = new systeminstillinger();
                 if (sjekk_windows_bit.Is64BitOperatingSystem) {
                     // A 32-bit application's HKLM\SOFTWARE keys live under Wow6432Node on 64-bit
                     // Windows, so the install path is read from there.
-                    mappe = sys.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Qualeria Calvidor\Install", "InstallPath") + "\\FS3420i.dll";
+                    dllfil = sys.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Qualeria Calvidor\Install", "InstallPath") + "\\FS3420i.dll";
                 }
                 else {
-                    mappe = sys.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Qualeria Calvidor\Install", "InstallPath") + "\\FS3420i.dll";
+                    dllfil = sys.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Qualeria Calvidor\Install", "InstallPath") + "\\FS3420i.dll";
                 }
 
-                if (File.Exists(mappe)) {
-                    Filbehandling.RegistrereDll(mappe);
+                if (File.Exists(dllfil)) {
+                    Filbehandling.RegistrereDll(dllfil);
                     MessageBox.Show("Da er Dll-filen forsøkt registrert. Prøv å se om det fungerer nå");
                 }
                 else
                     MessageBox.Show("Dll filen finnes ikke....");
             }
-            catch (Exception charles) {
-                MessageBox.Show(charles.Message);
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -517,8 +516,8 @@ namespace Sjekk_programvare {
             try {
                 System.Diagnostics.Process.Start("explorer.exe", lbl_smartsenter_install_mappe.Text);
             }
-            catch (Exception charles) {
-                MessageBox.Show(charles.Message);
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -526,8 +525,8 @@ namespace Sjekk_programvare {
             try {
                 System.Diagnostics.Process.Start("explorer.exe", lbl_installasjonsmappe_bst.Text);
             }
-            catch (Exception charles) {
-                MessageBox.Show(charles.Message);
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -539,7 +538,7 @@ namespace Sjekk_programvare {
         private void eksporterVareregisterTilCsvToolStripMenuItem_Click(object sender, EventArgs e) {
             try {
                 if (System.IO.File.Exists(lbl_datafil_faktura_roaming.Text)) {
-                    string strSourceFile = lbl_datafil_faktura_roaming.Text; ;
+                    string strSourceFile = lbl_datafil_faktura_roaming.Text;
                     string table = "Vare";
                     string strDestFile = Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop) + "\\faktura_varer.csv";
                     CreateCSVFileMSAccess(strSourceFile, table, strDestFile, "calvidor faktura - varer");
@@ -555,7 +554,7 @@ namespace Sjekk_programvare {
 
                     DialogResult resultat = openFileDialog1.ShowDialog();
                     if (resultat == DialogResult.OK) {
-                        string strSourceFile = openFileDialog1.FileName.ToString();
+                        string strSourceFile = openFileDialog1.FileName;
                         string table = "Vare";
                         string strDestFile = Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop) + "\\faktura_varer.csv";
                         CreateCSVFileMSAccess(strSourceFile, table, strDestFile, "calvidor faktura - varer");
@@ -587,8 +586,8 @@ namespace Sjekk_programvare {
         }
 
         private void lastNedMicrosoftUninstallCleanupToolStripMenuItem_Click(object sender, EventArgs e) {
-            nettbasert bs = new nettbasert();
-            bs.StartNedlasting("http://qualeria.example/uploads/documents/Nedlastninger/msicuu2_InstCleanUp.exe");
+            nettbasert nb = new nettbasert();
+            nb.StartNedlasting("http://qualeria.example/uploads/documents/Nedlastninger/msicuu2_InstCleanUp.exe");
         }
 
         private void lastNedFramework4ToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -611,9 +610,9 @@ namespace Sjekk_programvare {
         #region Funksjonskall
         public void AdobeReader() {
             //Adobe Acrobat Reader sjekk
-            RegistryKey Av = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Adobe");
-            if (Av != null) {
-                RegistryKey openkey = Av.OpenSubKey("Acrobat Reader");
+            RegistryKey adobenokkel = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Adobe");
+            if (adobenokkel != null) {
+                RegistryKey openkey = adobenokkel.OpenSubKey("Acrobat Reader");
                 if (openkey != null) {
                     string[] nameList = openkey.GetSubKeyNames();
                     // The label ends up showing the last subkey name only.
@@ -650,8 +649,8 @@ namespace Sjekk_programvare {
             try {
                 string exip = "";
 
-                WebClient x = new WebClient();
-                string source = x.DownloadString("http://www.nextgentel.no/ip/");
+                WebClient klient = new WebClient();
+                string source = klient.DownloadString("http://www.nextgentel.no/ip/");
 
                 // Splitting on the characters \r and \n separately leaves empty entries between
                 // lines. They are harmless because only lines containing <title> are used.
@@ -764,14 +763,14 @@ namespace Sjekk_programvare {
 
         private void Finn_ledig_plass() {
             //Finner systemdisken
-            string strCmdText = Path.GetPathRoot(System.Environment.GetFolderPath(System.Environment.SpecialFolder.System));
+            string systemdisk = Path.GetPathRoot(System.Environment.GetFolderPath(System.Environment.SpecialFolder.System));
 
             DriveInfo[] allDrives = DriveInfo.GetDrives();
 
             foreach (DriveInfo d in allDrives) {
                 // Drives that are not ready are skipped, because reading their free space would
                 // throw.
-                if (d.IsReady == true && d.Name == strCmdText) {
+                if (d.IsReady == true && d.Name == systemdisk) {
                     // 1048576 is 1024 × 1024, so bytes become megabytes. Integer division drops
                     // the remainder; for example, 5 242 879 bytes shows as 4 Mb.
                     lbl_ledig_diskplass.Text = (d.TotalFreeSpace / 1048576).ToString() + " Mb";
@@ -919,17 +918,17 @@ namespace Sjekk_programvare {
                 }
 
             }
-            catch(Exception charles) {
-                MessageBox.Show(charles.Message, "Sjekk brukerkontokontroll");
+            catch(Exception ex) {
+                MessageBox.Show(ex.Message, "Sjekk brukerkontokontroll");
                 return "Nei";
             }
         }
         public void sjekk_google_toolbar() {
             try {
                 // An exception here, such as a missing Software key, leaves lbl_google unchanged.
-                RegistryKey Av = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software").OpenSubKey("Google");
-                if (Av != null) {
-                    RegistryKey openkey = Av.OpenSubKey("GoogleToolbarNotifier");
+                RegistryKey googlenokkel = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software").OpenSubKey("Google");
+                if (googlenokkel != null) {
+                    RegistryKey openkey = googlenokkel.OpenSubKey("GoogleToolbarNotifier");
                     if (openkey != null) {
                         lbl_google.Text = "Ja";
                     }
@@ -958,13 +957,13 @@ namespace Sjekk_programvare {
                 //Evt finn filen
                 if (!File.Exists(filen)) {
                     // If the user cancels, the default path is kept even though it does not exist.
-                    OpenFileDialog openFileDialog2 = new OpenFileDialog();
-                    openFileDialog2.Filter = "Datafil|bs2002_data.mdf";
-                    openFileDialog2.InitialDirectory = lbl_installasjonsmappe_bst.Text + "\\Calvidor Total\\Data";
-                    openFileDialog2.Title = "Velg datafil som skal kobles til Calvidor Total ";
-                    openFileDialog2.CheckFileExists = true;
-                    if (openFileDialog2.ShowDialog() == DialogResult.OK) {
-                        filen = openFileDialog2.FileName;
+                    OpenFileDialog velgDatafilDialog = new OpenFileDialog();
+                    velgDatafilDialog.Filter = "Datafil|bs2002_data.mdf";
+                    velgDatafilDialog.InitialDirectory = lbl_installasjonsmappe_bst.Text + "\\Calvidor Total\\Data";
+                    velgDatafilDialog.Title = "Velg datafil som skal kobles til Calvidor Total ";
+                    velgDatafilDialog.CheckFileExists = true;
+                    if (velgDatafilDialog.ShowDialog() == DialogResult.OK) {
+                        filen = velgDatafilDialog.FileName;
                     }
                 }
 
