@@ -225,7 +225,7 @@ namespace Sjekk_programvare
                 using (TcpClient tcpclnt = new TcpClient())
                 {
                     // Connect blocks until it succeeds or the OS times out.
-                    tcpclnt.Connect(Hovedskjermbilde.Controls.Find("lbl_bst_server", true)[0].Text.Split('\\')[0], Convert.ToInt16(1433));
+                    tcpclnt.Connect(Hovedskjermbilde.Controls.Find("lbl_bst_server", true)[0].Text.Split('\\')[0], 1433);
                     Hovedskjermbilde.Controls.Find("lbl_port1433", true)[0].Text = "";
                     Hovedskjermbilde.Controls.Find("lbl_port1433", true)[0].Text = "Har kontakt";
                 }
@@ -248,7 +248,7 @@ namespace Sjekk_programvare
             SqlConnection objNewConn;
             SqlCommand objNewComm;
             string strSQL = null;
-            string AntallTjenester = "";
+            string kundenr = "";
 
             //henter connectionstring til bruker
             connectionstring_bst = Connectionstring_bst();
@@ -267,23 +267,23 @@ namespace Sjekk_programvare
                     // With several matching rows, the last one read wins.
                     while (objNewDataReader.Read())
                     {
-                        AntallTjenester = objNewDataReader.GetValue(0).ToString();
+                        kundenr = objNewDataReader.GetValue(0).ToString();
                     }
                     objNewDataReader.Close();
                     objNewComm.Dispose();
                     objNewConn.Close();
-                    return AntallTjenester;
+                    return kundenr;
                 }
                 catch (Exception)
                 {
-                    return AntallTjenester;
+                    return kundenr;
                 }
                 finally
                 {
                     objNewConn.Close();
                 }
             }
-            else { return AntallTjenester; }
+            else { return kundenr; }
         }
         public string antall_filer_i_tilleggsdokumenter()
         {
@@ -327,8 +327,7 @@ namespace Sjekk_programvare
                 // DokumentKatalog row or the query failed.
                 if (DokumentMappe == "")
                 {
-                    DatabaseQueries Bst = new DatabaseQueries();
-                    DokumentMappe = Systeminstillinger.finn_register_nøkkel_string(Bst.Finn_bst_registeradresse(), "InstallDir") + "\\Data\\Dokumenter";
+                    DokumentMappe = Systeminstillinger.finn_register_nøkkel_string(Finn_bst_registeradresse(), "InstallDir") + "\\Data\\Dokumenter";
                 }
 
                 // A missing folder only warns. The count then stays 0, so "0" can mean either an
@@ -352,22 +351,22 @@ namespace Sjekk_programvare
         }
         public string FinnCalvidorTotalVersjon()
         {
-            string versjon;
+            string calvidor_exe;
             // On 64-bit Windows a 32-bit install writes under Wow6432Node, so the key path depends
             // on the OS bitness.
             if (sjekk_windows_bit.Is64BitOperatingSystem)
             {
-                versjon = Systeminstillinger.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Calvidor\Calvidor 1.0\Calvidor Grunnmodul", "InstallDir");
+                calvidor_exe = Systeminstillinger.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Calvidor\Calvidor 1.0\Calvidor Grunnmodul", "InstallDir");
             }
             else
             {
-                versjon = Systeminstillinger.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Calvidor\Calvidor 1.0\Calvidor Grunnmodul", "InstallDir");
+                calvidor_exe = Systeminstillinger.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Calvidor\Calvidor 1.0\Calvidor Grunnmodul", "InstallDir");
             }
 
-            versjon = versjon + @"\bin\calvidor.exe";
+            calvidor_exe = calvidor_exe + @"\bin\calvidor.exe";
             // Throws when the key or the exe is missing; no catch here, so the caller gets the
             // exception.
-            FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(versjon);
+            FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(calvidor_exe);
             // Description and version are joined with no separator.
             return myFileVersionInfo.FileDescription + myFileVersionInfo.FileVersion;
         }
@@ -413,26 +412,19 @@ namespace Sjekk_programvare
         }
         public string Finn_bst_instance()
         {
-            string sqlserver_instance = "";
-
-            sqlserver_instance = variabler.bst_server;
-            return sqlserver_instance;
+            return variabler.bst_server;
         }
 
 
         public string Connectionstring_bst_windows_bruker()
         {
-            string connectionstring_bst;
-            connectionstring_bst = "Data Source=" + Finn_bst_instance() + ";Initial Catalog=" + variabler.bst_databasenavn + ";Integrated security=True";
-            return connectionstring_bst;
+            return "Data Source=" + Finn_bst_instance() + ";Initial Catalog=" + variabler.bst_databasenavn + ";Integrated security=True";
         }
         public string Connectionstring_bst()
         {
-            string connectionstring_bst;
             // This connects as SA with the stored password, while
             // Connectionstring_bst_windows_bruker uses the current Windows login.
-            connectionstring_bst = "Data Source=" + Finn_bst_instance() + ";Initial Catalog=" + variabler.bst_databasenavn + ";User ID=SA;Password=" + variabler.bst_passord + ";Integrated Security=false";
-            return connectionstring_bst;
+            return "Data Source=" + Finn_bst_instance() + ";Initial Catalog=" + variabler.bst_databasenavn + ";User ID=SA;Password=" + variabler.bst_passord + ";Integrated Security=false";
         }
         public string hente_sti_sqlinstanceBST()
         {
@@ -532,7 +524,7 @@ namespace Sjekk_programvare
                 con.Open();
                 string collation = (string)cmd.ExecuteScalar();
                 con.Close();
-                return collation.ToString();
+                return collation;
             }
             catch (Exception)
             {
@@ -573,9 +565,9 @@ namespace Sjekk_programvare
             try
             {
                 con.Open();
-                string sql_version = (string)cmd.ExecuteScalar();
+                string kontrakt_guid = (string)cmd.ExecuteScalar();
                 con.Close();
-                return sql_version;
+                return kontrakt_guid;
             }
             catch (Exception)
             {
@@ -599,9 +591,9 @@ namespace Sjekk_programvare
             try
             {
                 con.Open();
-                string sql_version = (string)cmd.ExecuteScalar();
+                string oppdatert_dato = (string)cmd.ExecuteScalar();
                 con.Close();
-                return sql_version;
+                return oppdatert_dato;
             }
             catch (Exception ex)
             {
@@ -655,7 +647,6 @@ namespace Sjekk_programvare
         }
         public string sjekk_mixed_mode(string kobling)
         {
-            string connectionstring_bst = null;
             SqlConnection objNewConn;
             SqlCommand objNewComm;
             string strSQL = null;
@@ -663,14 +654,13 @@ namespace Sjekk_programvare
 
             // The caller supplies the connection string, so this check can run under Windows or
             // SQL login.
-            connectionstring_bst = kobling;
-            if (sqlServerUtility.IsServerConnected(connectionstring_bst))
+            if (sqlServerUtility.IsServerConnected(kobling))
             {
-                objNewConn = new SqlConnection(connectionstring_bst);
+                objNewConn = new SqlConnection(kobling);
                 strSQL = "EXEC master.sys.xp_loginconfig 'login mode'";
                 try
                 {
-                    objNewConn = new SqlConnection(connectionstring_bst);
+                    objNewConn = new SqlConnection(kobling);
                     objNewConn.Open();
                     objNewComm = new SqlCommand(strSQL, objNewConn);
                     SqlDataReader objNewDataReader;
@@ -904,15 +894,15 @@ namespace Sjekk_programvare
             string[] SQLInstance = sqlservernavn.Split('\\');
             // The service name is built from the instance part, e.g. "PC1\SQLEXPRESS" gives
             // "MSSQL$SQLEXPRESS"; a default instance runs as the service "MSSQLSERVER".
-            sqlservernavn = SQLInstance.Length > 1 ? "MSSQL$" + SQLInstance[1].ToString() : "MSSQLSERVER";
+            sqlservernavn = SQLInstance.Length > 1 ? "MSSQL$" + SQLInstance[1] : "MSSQLSERVER";
 
             System.ServiceProcess.ServiceController sc = new System.ServiceProcess.ServiceController(sqlservernavn);
-            string Hotellstatus;
+            string tjenestestatus;
             try
             {
                 // Status is read lazily, so a missing service shows up here as an exception, and
                 // its message is returned in place of a status.
-                Hotellstatus = sc.Status.ToString();
+                tjenestestatus = sc.Status.ToString();
             }
             catch (Exception ex)
             {
@@ -920,7 +910,7 @@ namespace Sjekk_programvare
                 return ex.Message;
 
             }
-            return Hotellstatus;
+            return tjenestestatus;
         }
         public string usermode()
         {

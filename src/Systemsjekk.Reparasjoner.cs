@@ -97,14 +97,14 @@ namespace Sjekk_programvare
 				DialogResult result = openFileDialog1.ShowDialog();
 				if (result == DialogResult.OK)
 				{
-					string gammelfil = openFileDialog1.FileName.ToString();
+					string gammelfil = openFileDialog1.FileName;
 					// The chosen file is first renamed with an "_orginal" suffix. The compacted
 					// copy is then written under the old name. For example, C:\x\data.mdb becomes
 					// C:\x\data_orginal.mdb, and a new C:\x\data.mdb is created. The rename must
 					// come first because CompactDatabase fails when the destination already
 					// exists. If a file with the _orginal name already exists, File.Move throws
 					// before anything is compacted.
-					string nyfil = Path.GetDirectoryName(gammelfil) + "\\" + Path.GetFileNameWithoutExtension(gammelfil) + "_orginal" + Path.GetExtension(gammelfil); ;
+					string nyfil = Path.GetDirectoryName(gammelfil) + "\\" + Path.GetFileNameWithoutExtension(gammelfil) + "_orginal" + Path.GetExtension(gammelfil);
 					File.Move(gammelfil, nyfil);
 					JRO.JetEngine engine = new JRO.JetEngine();
                     string Source_conn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + nyfil;
@@ -212,7 +212,7 @@ namespace Sjekk_programvare
 			DialogResult result = openFileDialog1.ShowDialog();
 			if (result == DialogResult.OK)
 			{
-				Filbehandling.RegistrereDll(openFileDialog1.FileName.ToString());
+				Filbehandling.RegistrereDll(openFileDialog1.FileName);
 			}
 
 		}
@@ -244,7 +244,7 @@ namespace Sjekk_programvare
 			DialogResult result = openFileDialog1.ShowDialog();
 			if (result == DialogResult.OK)
 			{
-				string start_fil = openFileDialog1.FileName.ToString();
+				string start_fil = openFileDialog1.FileName;
 				// These setup switches skip the pending-reboot rule and start an install directly.
 				// The chosen file must be an SQL Server setup program that accepts them.
 				System.Diagnostics.Process.Start(start_fil, "/SkipRules=RebootRequiredCheck /ACTION=install");
@@ -396,10 +396,9 @@ namespace Sjekk_programvare
 				string inifil_virtualstore = BstConnection.Finn_bst_inifil_virtualstore();
 				string inifil_installasjonsmappe = lbl_installasjonsmappe_bst.Text + "\\Bin\\Calvidor.ini";
 				string datasrc = BstConnection.Finn_bst_instance();
-				string nydatasrc = datasrc;
-				string[] verdier = nydatasrc.Split('\\');
+				string[] verdier = datasrc.Split('\\');
 				// A default instance has no \INSTANCE part and keeps none.
-				datasrc = verdier.Length > 1 ? "\\" + verdier[1].ToString() : "";
+				datasrc = verdier.Length > 1 ? "\\" + verdier[1] : "";
 
 				inifiler ini = new inifiler(inifil_installasjonsmappe);
 				// The same value goes to both ini files: the one in the install folder and the
@@ -427,9 +426,8 @@ namespace Sjekk_programvare
 				string inifil_virtualstore = BstConnection.Finn_bst_inifil_virtualstore();
 				string inifil_installasjonsmappe = lbl_installasjonsmappe_bst.Text + "\\Bin\\Calvidor.ini";
 				string datasrc = BstConnection.Finn_bst_instance();
-				string nydatasrc = datasrc;
-				string[] verdier = nydatasrc.Split('\\');
-				datasrc = maskinnavn + (verdier.Length > 1 ? "\\" + verdier[1].ToString() : "");
+				string[] verdier = datasrc.Split('\\');
+				datasrc = maskinnavn + (verdier.Length > 1 ? "\\" + verdier[1] : "");
 
 				inifiler ini = new inifiler(inifil_installasjonsmappe);
 				ini.IniWriteValue("db", "datasrc", datasrc);
@@ -631,7 +629,7 @@ namespace Sjekk_programvare
 				DialogResult result = openFileDialog1.ShowDialog();
 				if (result == DialogResult.OK)
 				{
-					Filbehandling.AvRegistrereDll(openFileDialog1.FileName.ToString());
+					Filbehandling.AvRegistrereDll(openFileDialog1.FileName);
 				}
 		}
 
@@ -652,7 +650,7 @@ namespace Sjekk_programvare
 			// The zip only takes files in the top level of the chosen folder, as the message
 			// warns.
 			MessageBox.Show("NB! Det vil kun tas sikkerhetskopi av filer og ikke eventuelle undermapper som ligger i valgt mappe");
-			string path1 = "";
+			string kildemappe = "";
 			using (System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog())
 			{
 				folderBrowserDialog1.Description = "Velg hvilken mappe som det skal lagres sikkerhetskopi av";
@@ -661,7 +659,7 @@ namespace Sjekk_programvare
 
 				if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
 				{
-					path1 = folderBrowserDialog1.SelectedPath;
+					kildemappe = folderBrowserDialog1.SelectedPath;
 				}
 				else
 				{
@@ -669,7 +667,7 @@ namespace Sjekk_programvare
 				}
 			}
 			
-			string path2 = "";
+			string målmappe = "";
 			using (System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog())
 			{
 				folderBrowserDialog1.Description = "Så må du velge hvor sikkerhetskopien skal lagres";
@@ -678,7 +676,7 @@ namespace Sjekk_programvare
 
 				if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
 				{
-					path2 = folderBrowserDialog1.SelectedPath;
+					målmappe = folderBrowserDialog1.SelectedPath;
 				}
 				else
 				{
@@ -688,8 +686,8 @@ namespace Sjekk_programvare
 			filbehandling filb = new filbehandling();
 			// The zip name carries today's date without separators. A second backup on the same
 			// day reuses the same name.
-			filb.lag_zipfil_av_mappe(path1, path2 + "\\sikkerhetskopi" + dagens_dato_uten_skilletegn() + ".zip");
-			MessageBox.Show("En sikkerhetskopi er nå laget og den ligger i mappen " + path2);
+			filb.lag_zipfil_av_mappe(kildemappe, målmappe + "\\sikkerhetskopi" + dagens_dato_uten_skilletegn() + ".zip");
+			MessageBox.Show("En sikkerhetskopi er nå laget og den ligger i mappen " + målmappe);
 		}
 
 		private void sikkerhetskopiToolStripMenuItem_Click(object sender, EventArgs e)
@@ -734,7 +732,7 @@ namespace Sjekk_programvare
 						if (File.Exists(datafil_smart.Text))
 						{
 							string gammelfil = datafil_smart.Text;
-							string nyfil = Path.GetDirectoryName(gammelfil) + "\\" + Path.GetFileNameWithoutExtension(gammelfil) + "_old" + Path.GetExtension(gammelfil); ;
+							string nyfil = Path.GetDirectoryName(gammelfil) + "\\" + Path.GetFileNameWithoutExtension(gammelfil) + "_old" + Path.GetExtension(gammelfil);
 							// The data file is renamed only after both databases are detached. SQL
 							// Server keeps attached files locked.
 							File.Move(gammelfil, nyfil);
@@ -754,18 +752,18 @@ namespace Sjekk_programvare
 						string localAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Qualeria_as";
 						// GetDirectories throws if the folder is missing. The outer catch then
 						// reports the error and stops the rest of the cleanup.
-						string[] subKeyNames = Directory.GetDirectories(localAppDataPath);
-						foreach (string subkey in subKeyNames)
+						string[] undermapper = Directory.GetDirectories(localAppDataPath);
+						foreach (string undermappe in undermapper)
 						{
-							if (subkey.Contains("SmartSenter.exe")) // gjelder smartkalk
+							if (undermappe.Contains("SmartSenter.exe")) // gjelder smartkalk
 							{
 								// A folder already renamed earlier the same day is removed first.
 								// Without this, Directory.Move would fail because the dated target
 								// exists.
-								if (Directory.Exists(subkey + "_" + dagens_dato_uten_skilletegn()))
-									Directory.Delete(subkey + "_" + dagens_dato_uten_skilletegn(), true);
+								if (Directory.Exists(undermappe + "_" + dagens_dato_uten_skilletegn()))
+									Directory.Delete(undermappe + "_" + dagens_dato_uten_skilletegn(), true);
 								// Only the matching folders are given the date suffix.
-								Directory.Move(subkey, subkey + "_" + dagens_dato_uten_skilletegn());
+								Directory.Move(undermappe, undermappe + "_" + dagens_dato_uten_skilletegn());
 							}
 						}
 					}
@@ -841,14 +839,13 @@ namespace Sjekk_programvare
 				   
 					string sti = Path.GetDirectoryName(datafil_smart.Text);
 					string mdffil = sti + "\\Hbs.mdf";
-					string gammelfil = mdffil;
                     
-                    string nyfil = Path.GetDirectoryName(gammelfil) + "\\" + Path.GetFileNameWithoutExtension(gammelfil) + "_orginal" + Path.GetExtension(gammelfil); ;
+                    string nyfil = Path.GetDirectoryName(mdffil) + "\\" + Path.GetFileNameWithoutExtension(mdffil) + "_orginal" + Path.GetExtension(mdffil);
 					// If Hbs.mdf is missing, nothing is moved, but the message still shows the new
 					// name.
 					if (File.Exists(mdffil))
 					{
-						File.Move(gammelfil, nyfil);
+						File.Move(mdffil, nyfil);
 					}
 					MessageBox.Show("Da har datafilen fått navnet :"+Path.GetFileName(nyfil));
 				}
@@ -880,7 +877,7 @@ namespace Sjekk_programvare
 					// Only the row whose beskrivelse matches this exact text is deleted.
 					cm.CommandText = "Delete FROM [bs_system] where [beskrivelse]='eKontrakterGUID1083'";
 					cn.Open();
-					Object returnValue = cm.ExecuteScalar();
+					cm.ExecuteScalar();
 					cn.Close();
 					cn.Dispose();
 					MessageBox.Show("Kobling mot ekontrakter nå fjernet!");

@@ -182,8 +182,8 @@ namespace Sjekk_programvare
         {
             // The path is built from the installation folder label, so the label must hold a
             // folder without a trailing backslash.
-            string installasjonsmappe_bst = lbl_installasjonsmappe_bst.Text + @"\Bin\" + "BSTotalAttach.exe";
-            System.Diagnostics.Process.Start(installasjonsmappe_bst);
+            string bstattach_exe = lbl_installasjonsmappe_bst.Text + @"\Bin\" + "BSTotalAttach.exe";
+            System.Diagnostics.Process.Start(bstattach_exe);
         }
 
         private void hotfixToolStripMenuItem_Click(object sender, EventArgs e)
@@ -241,7 +241,7 @@ namespace Sjekk_programvare
                         // The wait cursor is set only after the user confirms, and it is reset on
                         // both success and error.
                         Cursor.Current = Cursors.WaitCursor;
-                        string file = openFileDialog1.FileName.ToString();
+                        string file = openFileDialog1.FileName;
                         // The order matters. SINGLE_USER with ROLLBACK IMMEDIATE drops other
                         // connections so RESTORE can get exclusive use. REPLACE overwrites the
                         // existing bs2002 even if it differs. MULTI_USER then opens the database
@@ -288,10 +288,9 @@ namespace Sjekk_programvare
             if (maned.Length < 2)
                 maned = "0" + maned;
             string aar = System.DateTime.Now.Year.ToString();
-            // This keeps the last two digits of the year. The double semicolon is an empty
-            // statement.
-            aar = aar.Substring(aar.Length - 2); ;
-            string datodelen = dato + maned + aar + "";
+            // This keeps the last two digits of the year.
+            aar = aar.Substring(aar.Length - 2);
+            string datodelen = dato + maned + aar;
             string versjon = Sqlserver_versjon_bst.Text;
             // This throws if the label text is shorter than 26 characters. For a 30-character text
             // it keeps characters 0–25, and the next step keeps the last five of those (21–25).
@@ -378,7 +377,7 @@ namespace Sjekk_programvare
             {
                 try
                 {
-                    string file = openFileDialog1.FileName.ToString();
+                    string file = openFileDialog1.FileName;
                     // The offset and the two-byte read below must stay as they are, because the
                     // numbers in the switch only match values read from exactly this position.
                     System.IO.FileStream fs = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read);
@@ -388,12 +387,12 @@ namespace Sjekk_programvare
                     b[1] = (byte)fs.ReadByte();
                     // The two bytes are combined in the machine's byte order. On a usual Windows
                     // PC the first byte read is the low byte.
-                    Int16 i = BitConverter.ToInt16(b, 0);  //Denne gir oss nr som vises hvis SQL
+                    Int16 databaseversjon = BitConverter.ToInt16(b, 0);  //Denne gir oss nr som vises hvis SQL
                     fs.Close();
                     string sqlversjon = "";
                     // Any value not listed falls to the default message, so a new server version
                     // only needs a new case here.
-                    switch (i)
+                    switch (databaseversjon)
                     {
                         case 612:
                             sqlversjon = "SQL Server 2005 (opp til SP1)";
@@ -443,19 +442,19 @@ namespace Sjekk_programvare
             {
                 try
                 {
-                    string file = openFileDialog1.FileName.ToString();
-                    // This has the same read and the same number table as the Norwegian menu item
-                    // above, with English labels. Changes to the offset or the cases must be made
-                    // in both places.
+                    string file = openFileDialog1.FileName;
+                    // This has the same read and the same number table as the handler above
+                    // (Norwegian labels, not wired to any menu item), with English labels.
+                    // Changes to the offset or the cases must be made in both places.
                     System.IO.FileStream fs = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     Byte[] b = new Byte[2];
                     fs.Seek(3756, System.IO.SeekOrigin.Begin);
                     b[0] = (byte)fs.ReadByte();
                     b[1] = (byte)fs.ReadByte();
-                    Int16 i = BitConverter.ToInt16(b, 0);  //Denne gir oss nr som vises hvis SQL
+                    Int16 databaseversjon = BitConverter.ToInt16(b, 0);  //Denne gir oss nr som vises hvis SQL
                     fs.Close();
                     string sqlversjon = "";
-                    switch (i)
+                    switch (databaseversjon)
                     {
                         case 612:
                             sqlversjon = "SQL Server 2005 (up to SP1)";
@@ -504,8 +503,8 @@ namespace Sjekk_programvare
             if (maned.Length < 2)
                 maned = "0" + maned;
             string aar = System.DateTime.Now.Year.ToString();
-            aar = aar.Substring(aar.Length - 2); ;
-            string datodelen = dato + maned + aar + "";
+            aar = aar.Substring(aar.Length - 2);
+            string datodelen = dato + maned + aar;
             string versjon = Sqlserver_versjon_smartsenter.Text;
             // This has the same length rule as the bs2002 backup: the label text must be at least
             // 26 characters long or Substring throws.
@@ -513,8 +512,8 @@ namespace Sjekk_programvare
             if (versjon.Length > 4)
                 versjon = versjon.Substring(versjon.Length - 5); //fjerner liten del
             // The backup goes into the same folder as the hbs data file shown in datafil_smart.
-            string datafiltillegger = System.IO.Path.GetDirectoryName(datafil_smart.Text);
-            string fil = datafiltillegger + @"\" + "HBSBase_SQL" + versjon + "_" + datodelen + ".bak";
+            string datamappe = System.IO.Path.GetDirectoryName(datafil_smart.Text);
+            string fil = datamappe + @"\" + "HBSBase_SQL" + versjon + "_" + datodelen + ".bak";
             // An earlier hbs backup from the same day is removed first.
             if (System.IO.File.Exists(fil))  //Denne tar ikke hensyn til store og små bokstaver
             {
@@ -556,7 +555,7 @@ namespace Sjekk_programvare
                     if (dlgResult == DialogResult.Yes)
                     {
                         Cursor.Current = Cursors.WaitCursor;
-                        string file = openFileDialog1.FileName.ToString();
+                        string file = openFileDialog1.FileName;
                         // This is the same sequence as the bs2002 restore, but for the hbs
                         // database. The logical file name given in FILE differs ('hbs' versus
                         // 'bs2002_Data') and must match the backup.
