@@ -27,7 +27,7 @@ namespace Sjekk_programvare
     class systeminstillinger
     {
 
-        #region USINGS
+        #region DllImport
         [System.Runtime.InteropServices.DllImport("shell32.dll", CharSet = CharSet.Auto, SetLastError = true)]
         public static extern void SHChangeNotify(uint wEventId, uint uFlags, IntPtr dwItem1, IntPtr dwItem2);
         
@@ -73,26 +73,23 @@ namespace Sjekk_programvare
         {
             StringBuilder s = new StringBuilder(1000);
             uint iSize = (uint)s.Capacity;
-            uint iRet = GetShortPathName(longName, s, iSize);
+            GetShortPathName(longName, s, iSize);
             return s.ToString();
         }
       
         public int finn_register_nøkkel_int(string adresse, string nøkkel)
     {
-        int verdi;
         try
         {
           ////Henter ut nøkkel-verdien i adresse-nøkkelen i registeret. 
 
-            verdi = (int) Registry.GetValue(adresse, nøkkel, null);
-            return verdi;
+            return (int)Registry.GetValue(adresse, nøkkel, null);
 
         }
         catch (Exception )
         {
             
-            verdi = -100;
-            return verdi;
+            return -100;
         }
     }
 
@@ -124,8 +121,7 @@ namespace Sjekk_programvare
             {
                 ////Henter ut nøkkel-verdien i adresse-nøkkelen i registeret. 
 
-                string verdi = (string)Registry.GetValue(adresse, nøkkel, null);
-                return verdi;
+                return (string)Registry.GetValue(adresse, nøkkel, null);
 
             }
             catch (Exception)
@@ -328,7 +324,7 @@ public bool lagre_i_registeret(string adresse, string nøkkel, string verdi)
                 if (d.DriveType == DriveType.Network)
                 {
                    // The drive root and label are joined with no separator, for example Z:\Data.
-                   nettverksdisker.Add( d.Name.ToString() + d.VolumeLabel);
+                   nettverksdisker.Add( d.Name + d.VolumeLabel);
                 }
 
             }
@@ -353,10 +349,10 @@ public bool lagre_i_registeret(string adresse, string nøkkel, string verdi)
 
         // WinNT: lists workgroups and domains, and their children are computers. Entries named
         // Schema are skipped.
-        foreach (DirectoryEntry computers in root.Children)
+        foreach (DirectoryEntry domene in root.Children)
         {
             // create each Computer DirectoryEntry
-            foreach (DirectoryEntry computer in computers.Children)
+            foreach (DirectoryEntry computer in domene.Children)
                 if (computer.Name != "Schema")
             {
                     Liste.Add(computer.Name);
@@ -392,10 +388,10 @@ public bool lagre_i_registeret(string adresse, string nøkkel, string verdi)
                         var kindSubKey = subKey.GetValueKind(value);
                         if (kindSubKey == kind)
                         {
-                            object data1 = subKey.GetValue(value, null);
-                            if (data1 != null)
+                            object rådata = subKey.GetValue(value, null);
+                            if (rådata != null)
                             {
-                                data = (T)Convert.ChangeType(data1, typeof(T), CultureInfo.InvariantCulture);
+                                data = (T)Convert.ChangeType(rådata, typeof(T), CultureInfo.InvariantCulture);
                                 retVal = true;
                             }
                         }

@@ -361,10 +361,10 @@ namespace Sjekk_programvare
                     // leaveOpen is true, so zipFile must still be closed on its own in finally.
                     decompressionStream = new GZipStream(zipFile, CompressionMode.Decompress, true);
 
-                    int totalBytesRead;
-                    while ((totalBytesRead = decompressionStream.Read(buffer, 0, buffer.Length)) > 0)
+                    int bytesRead;
+                    while ((bytesRead = decompressionStream.Read(buffer, 0, buffer.Length)) > 0)
                     {
-                        destinationFile.Write(buffer, 0, totalBytesRead);
+                        destinationFile.Write(buffer, 0, bytesRead);
                     }
 
                 }
@@ -385,7 +385,6 @@ namespace Sjekk_programvare
         public void sjekk_framework(Systemsjekk fr)
         {
             const string subkey = @"SOFTWARE\Microsoft\NET Framework Setup\NDP";
-            List<string> anted_install_framework = new List<string>();
 
             // opens the registry key for reading
             RegistryKey ndpKey = Registry.LocalMachine.OpenSubKey(subkey);
@@ -398,7 +397,7 @@ namespace Sjekk_programvare
             // never listed. Subkeys that have no "SP" value give an empty SP text.
             for (int i = 1; i <= versions.Length - 1; i++)
             {
-                String installedVersion = "Microsoft .NET Framework " + versions[i].ToString() + "  SP" + ndpKey.OpenSubKey(versions[i]).GetValue("SP");
+                String installedVersion = "Microsoft .NET Framework " + versions[i] + "  SP" + ndpKey.OpenSubKey(versions[i]).GetValue("SP");
                 fr.lb_framework.Items.Add(installedVersion);
             }
 
@@ -411,11 +410,9 @@ namespace Sjekk_programvare
             {
                 FileInfo f = new FileInfo(filnavn);
 
-                long s1 = f.Length;
-
                 // Whole kilobytes, rounded down. For example, 1500 bytes shows "1 kb" and files
                 // under 1024 bytes show "0 kb".
-                return (s1/1024).ToString() + " kb";
+                return (f.Length/1024).ToString() + " kb";
             }
             else
                 return "Ikke funnet";
@@ -559,7 +556,7 @@ namespace Sjekk_programvare
                 // UnauthorizedAccessException, from reading the ACL or from the write, is taken to
                 // mean write-protected. Other exceptions, such as a missing folder, reach the
                 // caller.
-                DirectorySecurity d = System.IO.Directory.GetAccessControl(mappe);
+                System.IO.Directory.GetAccessControl(mappe);
                 using (File.Create(Path.Combine(mappe, Path.GetRandomFileName()), 1, FileOptions.DeleteOnClose)) { }
                 return "Er ikke skrivebeskyttet";
             }

@@ -63,8 +63,7 @@ namespace Sjekk_programvare
             
             // On 64-bit Windows the settings of a 32-bit program are stored under Wow6432Node, so
             // the key path has to include it.
-            Boolean osbit = sjekk_windows_bit.Is64BitOperatingSystem;
-            if (osbit == true)
+            if (sjekk_windows_bit.Is64BitOperatingSystem)
             {
                 hkey += @"\Wow6432Node";
             }
@@ -224,8 +223,7 @@ namespace Sjekk_programvare
             // (x86)\HolteGroup.
             string path = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Virtualstore";
 
-            Boolean osbit = sjekk_windows_bit.Is64BitOperatingSystem;
-            if (osbit == true)
+            if (sjekk_windows_bit.Is64BitOperatingSystem)
             {
                 path = path + @"\Program Files (x86)\HolteGroup";
             }
@@ -504,13 +502,13 @@ namespace Sjekk_programvare
                 // The first argument of CompactDatabase is the source connection and the second
                 // the destination, so here the renamed file is read and a compacted copy is
                 // written back under the listed name.
-                string destination = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + datafilNy;
-                string source = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + datafil;
+                string source = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + datafilNy;
+                string destination = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + datafil;
 
                 // If the compaction fails, the file gets its old name back before the message.
                 try
                 {
-                    compactEngine.CompactDatabase(destination, source);
+                    compactEngine.CompactDatabase(source, destination);
                 }
                 catch (Exception)
                 {
@@ -708,8 +706,7 @@ namespace Sjekk_programvare
 
             #endregion Variabler
 
-            Boolean osbit = sjekk_windows_bit.Is64BitOperatingSystem;
-            if (osbit == true)
+            if (sjekk_windows_bit.Is64BitOperatingSystem)
             {
                 hkey += @"\Wow6432Node";
             }
@@ -719,13 +716,13 @@ namespace Sjekk_programvare
             // The current common data path is used as the starting folder in the dialog.
             gammelverdi = f.finn_register_nøkkel_string(hkey + @"\Common", "Datapath");
 
-            FolderBrowserDialog ffound = new FolderBrowserDialog();
-            ffound.ShowNewFolderButton = true;
-            ffound.SelectedPath = gammelverdi;
-            DialogResult result = ffound.ShowDialog();
+            FolderBrowserDialog mappevelger = new FolderBrowserDialog();
+            mappevelger.ShowNewFolderButton = true;
+            mappevelger.SelectedPath = gammelverdi;
+            DialogResult result = mappevelger.ShowDialog();
             if (result == DialogResult.OK)
             {
-                valgtkatalog = ffound.SelectedPath;
+                valgtkatalog = mappevelger.SelectedPath;
                 try
                 {
                     // Only the result of the first write decides the message shown; later writes
