@@ -234,8 +234,8 @@ namespace Sjekk_programvare
         private void Brukere_SelectedIndexChanged(object sender, EventArgs e)
         {
             string valgtbruker = Brukere.GetItemText(Brukere.SelectedItem);
-            bool brukertype = sjekk_windowsbruker(valgtbruker);
-            if (brukertype == false)
+            bool erWindowsbruker = sjekk_windowsbruker(valgtbruker);
+            if (erWindowsbruker == false)
             {//vi snakker om en vanlig brukernavn
                 label3.Text = "Velg bruker og tast  inn passordet";
                 label2.Text = "Passord";

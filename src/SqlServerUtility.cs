@@ -604,9 +604,7 @@ namespace Sjekk_programvare
         {
             try
             {
-                string tekst = emne.PadRight(40) + ":";
-                int lengde=tekst.Length;
-                return tekst ;
+                return emne.PadRight(40) + ":";
             }
             catch (System.Exception)
             {
@@ -617,7 +615,7 @@ namespace Sjekk_programvare
 
         /// <summary>
         /// Takes only the part after the first backslash and reads it on the local machine with
-        /// Windows authentication. A name without an instance part makes test[1] throw, which
+        /// Windows authentication. A name without an instance part makes deler[1] throw, which
         /// returns "Ikke funnet".
         /// </summary>
         public string TCP_enabled(string sqlinstance)
@@ -627,8 +625,8 @@ namespace Sjekk_programvare
 
             try
             {
-                string[] test = sqlinstance.Split('\\');
-                string sqlinstansnavn = test[1];
+                string[] deler = sqlinstance.Split('\\');
+                string sqlinstansnavn = deler[1];
                 ServerConnection serverConn = new ServerConnection();
                 serverConn.ServerInstance = @".\" + sqlinstansnavn;
                 serverConn.LoginSecure = true;
@@ -651,8 +649,8 @@ namespace Sjekk_programvare
 
             try
             {
-                string[] test = sqlinstance.Split('\\');
-                string sqlinstansnavn = test[1];
+                string[] deler = sqlinstance.Split('\\');
+                string sqlinstansnavn = deler[1];
                 ServerConnection serverConn = new ServerConnection();
                 serverConn.ServerInstance = @".\" + sqlinstansnavn;
                 serverConn.LoginSecure = true;
@@ -678,60 +676,60 @@ namespace Sjekk_programvare
         {
             //denne funksjonen får inn servernavn\sqlinstans som muliger navn selv en klient\sqlinstans og henter ut sqlinstans 
             //og enabler evt TCP
-            string[] test = datasource.Split('\\');
-            string sqlinstansnavn = test[1];
+            string[] deler = datasource.Split('\\');
+            string sqlinstansnavn = deler[1];
             try
             {
                
 
                 System.Management.ManagementScope scope = new System.Management.ManagementScope(@"\\.\root\Microsoft\SqlServer\ComputerManagement");
-                System.Management.ManagementClass wmi = new System.Management.ManagementClass(scope, new System.Management.ManagementPath("SqlService"), null);
+                System.Management.ManagementClass tjenester = new System.Management.ManagementClass(scope, new System.Management.ManagementPath("SqlService"), null);
 
-                System.Management.ManagementClass sqlService = new System.Management.ManagementClass(scope, new System.Management.ManagementPath("ServerNetworkProtocol"), null);
+                System.Management.ManagementClass protokoller = new System.Management.ManagementClass(scope, new System.Management.ManagementPath("ServerNetworkProtocol"), null);
 
-                wmi.Get();
-                sqlService.Get();
+                tjenester.Get();
+                protokoller.Get();
 
 
 
-                foreach (System.Management.ManagementObject obj in sqlService.GetInstances())
+                foreach (System.Management.ManagementObject protokoll in protokoller.GetInstances())
                 {
-                    obj.Get();
-                    if ((string)obj.GetPropertyValue("ProtocolName") == "Np")
-                        if ((string)obj.GetPropertyValue("InstanceName") == sqlinstansnavn)
+                    protokoll.Get();
+                    if ((string)protokoll.GetPropertyValue("ProtocolName") == "Np")
+                        if ((string)protokoll.GetPropertyValue("InstanceName") == sqlinstansnavn)
 
-                            obj.InvokeMethod("SetEnable", null);
+                            protokoll.InvokeMethod("SetEnable", null);
                 }
 
 
 
-                foreach (System.Management.ManagementObject obj in sqlService.GetInstances())
+                foreach (System.Management.ManagementObject protokoll in protokoller.GetInstances())
                 {
-                    obj.Get();
-                    if ((string)obj.GetPropertyValue("ProtocolName") == "Tcp")
-                        if ((string)obj.GetPropertyValue("InstanceName") == sqlinstansnavn)
+                    protokoll.Get();
+                    if ((string)protokoll.GetPropertyValue("ProtocolName") == "Tcp")
+                        if ((string)protokoll.GetPropertyValue("InstanceName") == sqlinstansnavn)
 
-                            obj.InvokeMethod("SetEnable", null);
+                            protokoll.InvokeMethod("SetEnable", null);
                 }
 
 
-                foreach (System.Management.ManagementObject wmiObj in wmi.GetInstances())
+                foreach (System.Management.ManagementObject tjeneste in tjenester.GetInstances())
                 {
 
                     // SqlServiceType 1 is the database engine service. A named instance's service
                     // is called MSSQL$ followed by the instance name, for example MSSQL$SQLEXPRESS.
-                    if ((uint)wmiObj.GetPropertyValue("SqlServiceType") == 1)
-                        if ((string)wmiObj.GetPropertyValue("ServiceName") == "MSSQL$" + sqlinstansnavn)
+                    if ((uint)tjeneste.GetPropertyValue("SqlServiceType") == 1)
+                        if ((string)tjeneste.GetPropertyValue("ServiceName") == "MSSQL$" + sqlinstansnavn)
                         {
-                            wmiObj.Get();
+                            tjeneste.Get();
                             // Any state other than 1 (stopped) gets a stop first, so a running
                             // service is restarted and a stopped one is simply started.
-                            if ((uint)wmiObj.GetPropertyValue("State") != 1)
+                            if ((uint)tjeneste.GetPropertyValue("State") != 1)
                             {
-                                wmiObj.InvokeMethod("StopService", null);
+                                tjeneste.InvokeMethod("StopService", null);
 
                             }
-                            wmiObj.InvokeMethod("StartService", null);
+                            tjeneste.InvokeMethod("StartService", null);
 
 
 

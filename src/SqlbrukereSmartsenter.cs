@@ -254,7 +254,7 @@ namespace Sjekk_programvare
                            objConn.Open();
                            // The number of rows changed is not checked, so a name that matched no row
                            // still gets the reminder below.
-                           int rowAffected = objCmd.ExecuteNonQuery();
+                           objCmd.ExecuteNonQuery();
                            objConn.Close();
                        }
                        

@@ -92,7 +92,7 @@ namespace Sjekk_programvare
 
         public string sjekk_collation_smartsenter()
         {
-            String Versjon = "ikke funnet";
+            String collation = "ikke funnet";
             SqlConnection conn = new SqlConnection(variabler.connectionStringSmartSenter);
             SqlCommand comm = new SqlCommand();
             comm.Connection = conn;
@@ -102,14 +102,14 @@ namespace Sjekk_programvare
             try
             {
                 conn.Open();
-                Versjon = (String)comm.ExecuteScalar();
+                collation = (String)comm.ExecuteScalar();
                 conn.Close();
             }
             catch (System.Exception)
             {
                 conn.Dispose();
             }
-            return Versjon;
+            return collation;
         }
 
         /// <summary>
@@ -136,13 +136,13 @@ namespace Sjekk_programvare
                     objConn = new SqlConnection(variabler.connectionStringSmartSenter);
                     objConn.Open();
                     objCmd = new SqlCommand(SQLtxt, objConn);
-                    SqlDataReader objReader8 = objCmd.ExecuteReader();
-                    while(objReader8.Read())
+                    SqlDataReader objReader = objCmd.ExecuteReader();
+                    while(objReader.Read())
                     {
-                        prosjekt = objReader8.GetValue(0).ToString() + ",     Opprettet: " + objReader8.GetValue(1);
+                        prosjekt = objReader.GetValue(0).ToString() + ",     Opprettet: " + objReader.GetValue(1);
                     }
 
-                    objReader8.Close();
+                    objReader.Close();
                     objCmd.Dispose();
                     objConn.Close();
                 }
@@ -186,10 +186,10 @@ namespace Sjekk_programvare
                     objConn = new SqlConnection(variabler.connectionStringSmartSenter);
                     objConn.Open();
                     objCmd = new SqlCommand(SQLtxt, objConn);
-                    SqlDataReader objReader8 = objCmd.ExecuteReader();
-                    while (objReader8.Read())
+                    SqlDataReader objReader = objCmd.ExecuteReader();
+                    while (objReader.Read())
                     {
-                        brukernavn = objReader8.GetValue(0).ToString();
+                        brukernavn = objReader.GetValue(0).ToString();
 
                         // string.Contains is ordinal and case-sensitive, so only the lower-case
                         // spelling is left out, wherever it appears in the name.
@@ -197,7 +197,7 @@ namespace Sjekk_programvare
 
                     }
 
-                    objReader8.Close();
+                    objReader.Close();
                     objCmd.Dispose();
                     objConn.Close();
                 }
@@ -271,7 +271,7 @@ namespace Sjekk_programvare
             SqlConnection objConn;
             SqlCommand objCmd;
             string SQLtxt = null;
-            SqlDataReader objReader8;
+            SqlDataReader objReader;
 
             if (sqlServerUtility.IsServerConnected(variabler.connectionStringSmartSenter))
             {
@@ -285,13 +285,13 @@ namespace Sjekk_programvare
                     objConn = new SqlConnection(variabler.connectionStringSmartSenter);
                     objConn.Open();
                     objCmd = new SqlCommand(SQLtxt, objConn);
-                    objReader8 = objCmd.ExecuteReader();
+                    objReader = objCmd.ExecuteReader();
 
-                    while (objReader8.Read())
+                    while (objReader.Read())
                     {
-                        status = objReader8.GetValue(0).ToString();
+                        status = objReader.GetValue(0).ToString();
                     }
-                    objReader8.Close();
+                    objReader.Close();
                     objCmd.Dispose();
                     objConn.Close();
 
@@ -329,7 +329,7 @@ namespace Sjekk_programvare
             SqlConnection objConn;
             SqlCommand objCmd;
             string SQLtxt = null;
-            SqlDataReader objReader8;
+            SqlDataReader objReader;
 
             if (sqlServerUtility.IsServerConnected(variabler.connectionStringSmartSenter))
             {
@@ -342,13 +342,13 @@ namespace Sjekk_programvare
                     objConn = new SqlConnection(variabler.connectionStringSmartSenter);
                     objConn.Open();
                     objCmd = new SqlCommand(SQLtxt, objConn);
-                    objReader8 = objCmd.ExecuteReader();
+                    objReader = objCmd.ExecuteReader();
 
-                    while (objReader8.Read())
+                    while (objReader.Read())
                     {
-                        status = objReader8.GetValue(0).ToString();
+                        status = objReader.GetValue(0).ToString();
                     }
-                    objReader8.Close();
+                    objReader.Close();
                     objCmd.Dispose();
                     objConn.Close();
 
@@ -370,14 +370,14 @@ namespace Sjekk_programvare
         /// </summary>
         public string Sjekk_om_smart_er_startet()
         {
-            Systemsjekk _class = new Systemsjekk();
+            Systemsjekk systemsjekk = new Systemsjekk();
             String status = "Nei";
 
-            if (_class.IsProcessOpen("SmartSenter"))
+            if (systemsjekk.IsProcessOpen("SmartSenter"))
             {
                 status = "Ja";
             }
-            if (_class.IsProcessOpen("SmartKalk"))
+            if (systemsjekk.IsProcessOpen("SmartKalk"))
             {
                 status = "Ja";
             }
@@ -397,7 +397,7 @@ namespace Sjekk_programvare
             SqlConnection objConn;
             SqlCommand objCmd;
             string SQLtxt = null;
-            SqlDataReader objReader8;
+            SqlDataReader objReader;
 
 
             if (sqlServerUtility.IsServerConnected(variabler.connectionStringSmartSenter))
@@ -413,13 +413,13 @@ namespace Sjekk_programvare
                     objConn = new SqlConnection(variabler.connectionStringSmartSenter);
                     objConn.Open();
                     objCmd = new SqlCommand(SQLtxt, objConn);
-                    objReader8 = objCmd.ExecuteReader();
+                    objReader = objCmd.ExecuteReader();
 
-                    while (objReader8.Read())
+                    while (objReader.Read())
                     {
                         status = "Login funnet";
                     }
-                    objReader8.Close();
+                    objReader.Close();
                     objCmd.Dispose();
                     objConn.Close();
 
@@ -437,22 +437,22 @@ namespace Sjekk_programvare
 
         public string Sjekk_NS3420()
         {
-            string status;
+            string sti;
 
             // A 32-bit installation registers under Wow6432Node on 64-bit Windows.
             if (sjekk_windows_bit.Is64BitOperatingSystem)
             {
-                status = Systeminstillinger.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Qualeria Calvidor\Install", "InstallPath");
+                sti = Systeminstillinger.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Qualeria Calvidor\Install", "InstallPath");
             }
             else
             {
-                status = Systeminstillinger.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Qualeria Calvidor\Install", "InstallPath");
+                sti = Systeminstillinger.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Qualeria Calvidor\Install", "InstallPath");
             }
 
             // The InstallPath value is used without a trailing separator, so one is added here.
-            status = status + "\\FS3420i.dll";
+            sti = sti + "\\FS3420i.dll";
 
-            if (File.Exists(status))
+            if (File.Exists(sti))
             {
                 return "Installert";
             }
@@ -468,18 +468,18 @@ namespace Sjekk_programvare
         /// </summary>
         public string FinnSmartsenter_exe()
         {
-            string status;
+            string installsti;
 
             if (sjekk_windows_bit.Is64BitOperatingSystem)
             {
-                status = Systeminstillinger.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Qualeria Calvidor\Install", "InstallPath");
+                installsti = Systeminstillinger.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Qualeria Calvidor\Install", "InstallPath");
             }
             else
             {
-                 status = Systeminstillinger.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Qualeria Calvidor\Install", "InstallPath");
+                 installsti = Systeminstillinger.finn_register_nøkkel_string(@"HKEY_LOCAL_MACHINE\SOFTWARE\Qualeria Calvidor\Install", "InstallPath");
             }
            
-            return status + "\\Smartsenter.exe";
+            return installsti + "\\Smartsenter.exe";
         }
 
         /// <summary>
@@ -515,8 +515,8 @@ namespace Sjekk_programvare
         public string sjekk_ifc()
         {
             string status = "ok";
-            SqlServerUtility _class = new SqlServerUtility();
-            string dokumenter = _class.hent_enkeltverdi_fra_tabell("[FXCp_ConfigParameters]", "FXCp_Value", "FXCp_Key", "HbsFxDefaultPath", variabler.connectionStringSmartSenter);
+            SqlServerUtility utility = new SqlServerUtility();
+            string dokumenter = utility.hent_enkeltverdi_fra_tabell("[FXCp_ConfigParameters]", "FXCp_Value", "FXCp_Key", "HbsFxDefaultPath", variabler.connectionStringSmartSenter);
 
             // Directory.Exists is false for a null or empty path, which covers a missing config
             // value.
@@ -527,7 +527,7 @@ namespace Sjekk_programvare
             if (!Directory.Exists(dokumenter + "\\SmartKalkConvertedIfcFiles"))
                 return "Mappen 'SmartKalkConvertedIfcFiles' finnes ikke. Mangel på rettigheter under installasjon?";
 
-            if (!File.Exists(Path.GetDirectoryName(FinnSmartsenter_exe()) + "\\O2S.Components.PDF4NET.dll"))
+            if (!File.Exists(installDir + "\\O2S.Components.PDF4NET.dll"))
                 return "Finner ikke filen 'O2S.Components.PDF4NET.dll' (octaga). Mangel på rettigheter under installasjon?";
      
             return status;

@@ -8,8 +8,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Sjekk_programvare;
-
 namespace Sjekk_programvare
 {
     /// <summary>
@@ -35,13 +33,13 @@ namespace Sjekk_programvare
         private Button oppdater;
 
         /// <summary>
-        /// The database argument is shown in the program label, and that text later decides which
+        /// The programnavn argument is shown in the program label, and that text later decides which
         /// application the fields belong to.
         /// </summary>
-        public sqlinstancelogin(string database)
+        public sqlinstancelogin(string programnavn)
         {
             this.InitializeComponent();
-            this.program.Text = database;
+            this.program.Text = programnavn;
         }
 
         private System.ComponentModel.IContainer components = null;
@@ -111,9 +109,9 @@ namespace Sjekk_programvare
                         {
                             // Only the system databases themselves are left out; a database whose
                             // name merely includes master, model, msdb or tempdb stays in the list.
-                            if(((IDataRecord)reader)[0].ToString() != "master" && ((IDataRecord)reader)[0].ToString() != "model" && ((IDataRecord)reader)[0].ToString() != "msdb"
-                                && ((IDataRecord)reader)[0].ToString() != "tempdb")
-                                databasenavn.Items.Add(((IDataRecord)reader)[0].ToString());
+                            if(reader[0].ToString() != "master" && reader[0].ToString() != "model" && reader[0].ToString() != "msdb"
+                                && reader[0].ToString() != "tempdb")
+                                databasenavn.Items.Add(reader[0].ToString());
                         }
                     }
                 }
