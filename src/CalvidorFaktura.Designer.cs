@@ -83,7 +83,7 @@ namespace Sjekk_programvare
             this.slett.TabIndex = 5;
             this.slett.Text = "Start sletting";
             this.slett.UseVisualStyleBackColor = true;
-            this.slett.Click += new System.EventHandler(this.button1_Click);
+            this.slett.Click += new System.EventHandler(this.slett_Click);
             // 
             // endre_fakturanr
             // 

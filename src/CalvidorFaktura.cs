@@ -23,7 +23,7 @@ namespace Sjekk_programvare
             datafiler.Items.Add(variabler.faktura_roaming);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void slett_Click(object sender, EventArgs e)
         {
             try
             {

@@ -59,8 +59,8 @@ namespace Sjekk_programvare
         public void InnholdSkrivebord()
         {
             skrivebord.Items.Clear();
-            String StrGetFileName = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-            string[] filePaths = Directory.GetFiles(StrGetFileName, "*.*", SearchOption.TopDirectoryOnly);
+            String skrivebordsmappe = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            string[] filePaths = Directory.GetFiles(skrivebordsmappe, "*.*", SearchOption.TopDirectoryOnly);
             
             foreach (string fil in filePaths)
             {
@@ -270,7 +270,7 @@ namespace Sjekk_programvare
                     kommentar frm = new kommentar();
                     frm.ShowDialog();
 
-                    String StrGetFileName = openFileDialog1.FileName.ToString();
+                    String StrGetFileName = openFileDialog1.FileName;
 
                     // The directory part is dropped again at upload, so only the chosen file name
                     // plus the comment reaches the server.

@@ -127,7 +127,6 @@ namespace Sjekk_programvare
             if (rb_smart.Checked)
             {
 
-                smartsenter smart = new smartsenter();
                 hent_tabeller_smart();
             }
         }

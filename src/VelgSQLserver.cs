@@ -78,7 +78,7 @@ namespace Sjekk_programvare
             this.label1.Location = new System.Drawing.Point(20, 20);
             this.label1.Name = "label1";
             //
-            // servere
+            // valg
             //
             this.valg.Location = new System.Drawing.Point(20, 40);
             this.valg.Name = "valg";

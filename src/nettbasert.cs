@@ -28,14 +28,14 @@ namespace Sjekk_programvare
         public void StartNedlasting(string link)
         { 
             //Start new process
-            using (Process IE = new Process())
+            using (Process prosess = new Process())
             {
                 try
                 {
                     // Shell execution lets a URL open in the default browser.
-                    IE.StartInfo.UseShellExecute = true;
-                    IE.StartInfo.FileName = link;
-                    IE.Start();
+                    prosess.StartInfo.UseShellExecute = true;
+                    prosess.StartInfo.FileName = link;
+                    prosess.Start();
                 }
                 catch (Exception ex)
                 {
